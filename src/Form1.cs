@@ -1015,11 +1015,9 @@ namespace nich_down
 
 
         /// <summary>
-        /// フォーム起動時に実行
+        /// 入力補完のリストを読む
         /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void Form1_Load(object sender, EventArgs e)
+        private void hokan_load()
         {
             if (CheckBox5.Checked)
             {
@@ -1108,6 +1106,16 @@ namespace nich_down
                     TextBox2.AppendText("キーワード.txtがありません。");
                 }
             }
+        }
+
+        /// <summary>
+        /// フォーム起動時に実行
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            hokan_load();
 
             if (File.Exists("./2ch自動巡回画像ダウンローダ.exe.config"))
             {
@@ -1673,7 +1681,7 @@ namespace nich_down
 
                 if (Regex.IsMatch(d_and_d, @"http:\/\/[\-_.0-9a-zA-Z]+.(5ch.net|bbspink.com)\/test\/read.cgi\/[\-_.0-9a-zA-Z]+\/[0-9]+\/", RegexOptions.IgnoreCase))
                 {
-                    TextBox8.Text = d_and_d;
+                    TextBox14.Text = d_and_d;
                     if (File.Exists("th_url.txt"))
                     {
                         StreamWriter sr = new("th_url.txt", true, Encoding.GetEncoding("shift_jis"));
@@ -1831,6 +1839,39 @@ namespace nich_down
         private void Button6_Click(object sender, EventArgs e)
         {
             ComboBox1.Items.Clear();
+        }
+
+        private void Button10_Click(object sender, EventArgs e)
+        {
+            hokan_load();
+        }
+
+        private void Button13_Click(object sender, EventArgs e)
+        {
+            save_config_file();
+        }
+
+        private void Button16_Click(object sender, EventArgs e)
+        {
+            read_config_file();
+        }
+
+        private void Button23_Click(object sender, EventArgs e)
+        {
+            if (end_flag == "end")
+            {
+                Thread thread5 = new(new ThreadStart(start_thread5));
+                thread5.Start();
+            }
+        }
+
+        private void Button24_Click(object sender, EventArgs e)
+        {
+            if (end_flag == "end")
+            {
+                Thread thread6 = new(new ThreadStart(start_thread6));
+                thread6.Start();
+            }
         }
 
         protected override void Dispose(bool disposing)
@@ -3179,6 +3220,7 @@ namespace nich_down
             // 
             Button13.Location = new Point(189, 323);
             Button13.Name = "Button13";
+            Button13.Click += new EventHandler(Button13_Click);
             Button13.Size = new Size(99, 23);
             Button13.TabIndex = 244;
             Button13.Text = "設定書き込み";
@@ -3188,6 +3230,7 @@ namespace nich_down
             // 
             Button16.Location = new Point(211, 375);
             Button16.Name = "Button16";
+            Button16.Click += new EventHandler(Button16_Click);
             Button16.Size = new Size(99, 26);
             Button16.TabIndex = 243;
             Button16.Text = "設定読み込み";
@@ -3197,6 +3240,7 @@ namespace nich_down
             // 
             Button10.Location = new Point(17, 342);
             Button10.Name = "Button10";
+            Button10.Click += new EventHandler(Button10_Click);
             Button10.Size = new Size(106, 23);
             Button10.TabIndex = 242;
             Button10.Text = "入力補完を読む";
@@ -3532,6 +3576,7 @@ namespace nich_down
             // 
             Button23.Location = new Point(197, 283);
             Button23.Name = "Button23";
+            Button23.Click += new EventHandler(Button23_Click);
             Button23.Size = new Size(75, 23);
             Button23.TabIndex = 230;
             Button23.Text = "串ゲット";
@@ -3541,6 +3586,7 @@ namespace nich_down
             // 
             Button24.Location = new Point(64, 283);
             Button24.Name = "Button24";
+            Button24.Click += new EventHandler(Button24_Click);
             Button24.Size = new Size(75, 23);
             Button24.TabIndex = 229;
             Button24.Text = "串チェック";

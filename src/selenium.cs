@@ -6,6 +6,8 @@
  * browser is closed; when checkBox36 is ticked, every chromedriver process is killed afterward.
  */
 using System;
+using System.IO;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Media;
@@ -60,13 +62,7 @@ namespace nich_down {
       Console.WriteLine(adress);
       IWebDriver chrome = null;
       try {
-        var service = ChromeDriverService.CreateDefaultService();
-        service.HideCommandPromptWindow = true;
-        var options = new ChromeOptions();
-        if (_Form1.checkBox37.Checked) {
-          options.AddArgument("--headless");
-        }
-        chrome = new ChromeDriver(service, options);
+        chrome = chrome_sub();
         _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { adress + "を取得します。", 2 });
         chrome.Url = aim_url;
         sleep_sub(chrome);
@@ -86,6 +82,27 @@ namespace nich_down {
       // This runs whether or not the steps above succeeded. If ChromeDriver never started, chrome
       // is null and quite_sub reports the resulting exception.
       quite_sub(chrome);
+      kill_sub();
+
+    }
+
+    /// <summary>
+    /// Starts Chrome through chromedriver, headless with checkBox37.
+    /// </summary>
+    private IWebDriver chrome_sub() {
+      var service = ChromeDriverService.CreateDefaultService();
+      service.HideCommandPromptWindow = true;
+      var options = new ChromeOptions();
+      if (_Form1.checkBox37.Checked) {
+        options.AddArgument("--headless");
+      }
+      return new ChromeDriver(service, options);
+    }
+
+    /// <summary>
+    /// With checkBox36 ticked, every chromedriver process is killed.
+    /// </summary>
+    private void kill_sub() {
       if (_Form1.checkBox36.Checked) {
         try { Thread.Sleep(500); } catch (Exception e) {
           _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { e.Message, 2 });
@@ -102,7 +119,65 @@ namespace nich_down {
           _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { e.Message, 2 });
         }
       }
+    }
 
+    /// <summary>
+    /// Posts a comment to the thread: 一行コメント (radioButton141) one random line of the textBox67
+    /// file, 固定コメント (radioButton143) the textBox68 file, コメントフォルダ (radioButton142) one
+    /// random file of batch_ita_class.com_lists. The comment goes into the page's MESSAGE textarea
+    /// and its form is submitted. Afterwards checkBox39 waits textBox46 ms and checkBox38 changes
+    /// the IP address.
+    /// </summary>
+    public void com_post(string url) {
+      //Fom1.stop_flagを取得
+      Form1 Fom1 = new Form1();
+      if (Fom1.stop_flag == "stop") { return; }
+      string comment = "";
+      Random rnd = new Random();
+      Encoding enc = Encoding.GetEncoding("shift_jis");
+      try {
+        if (_Form1.radioButton141.Checked) {
+          string[] lines = File.ReadAllLines(_Form1.textBox67.Text, enc);
+          comment = lines[rnd.Next(lines.Length)];
+        }
+        if (_Form1.radioButton143.Checked) {
+          comment = File.ReadAllText(_Form1.textBox68.Text, enc);
+        }
+        if (_Form1.radioButton142.Checked) {
+          string[] files = batch_ita_class.com_lists;
+          comment = File.ReadAllText(files[rnd.Next(files.Length)], enc);
+        }
+      } catch (Exception e) {
+        _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { e.Message, 2 });
+      }
+      if (string.IsNullOrEmpty(comment)) {
+        _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { "コメントが空なので投稿しません。", 2 });
+        return;
+      }
+      _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { url + "にコメントします。", 2 });
+      IWebDriver chrome = null;
+      try {
+        chrome = chrome_sub();
+        chrome.Url = url;
+        sleep_sub(chrome);
+        IWebElement message = chrome.FindElement(By.Name("MESSAGE"));
+        message.SendKeys(comment);
+        message.Submit();
+        sleep_sub(chrome);
+      } catch (Exception e) {
+        _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { e.Message, 2 });
+      }
+      quite_sub(chrome);
+      kill_sub();
+
+      if (_Form1.checkBox39.Checked) {
+        try { Thread.Sleep(int.Parse(_Form1.textBox46.Text)); } catch (Exception e) {
+          _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { e.Message, 2 });
+        }
+      }
+      if (_Form1.checkBox38.Checked) {
+        ip_change();
+      }
     }
 
     /// <summary>

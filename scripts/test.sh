@@ -1,0 +1,17 @@
+#!/bin/bash
+# Installs what is missing, builds, and runs every test under Mono with the web stand-in serving
+# a fresh site folder. Ends with the line "N passed, N failed".
+set -e
+cd "$(dirname "$0")/.."
+SITE=$(mktemp -d)/site
+source scripts/env.sh
+dotnet build -nologo -v q tests/nich_down.Tests.csproj
+OUT=tests/bin/Debug/net48
+working_folder $OUT
+RUNNER=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)
+set +e
+(cd $OUT && mono "$RUNNER/xunit.console.exe" nich_down.Tests.dll -parallel none "$@") | tee "$SITE.out"
+rc=${PIPESTATUS[0]}
+sed -n 's/.*Total: \([0-9]*\), Errors: [0-9]*, Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3/p' "$SITE.out" | tail -1 |
+  awk '{ print $1 - $2 - $3 " passed, " $2 " failed, " $3 " skipped" }'
+exit $rc

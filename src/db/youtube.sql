@@ -1,0 +1,1 @@
+CREATE TABLE table1(url TEXT);

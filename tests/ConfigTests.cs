@@ -1,0 +1,24 @@
+using System.Configuration;
+using Xunit;
+
+namespace nich_down.Tests
+{
+    public class ConfigTests : Harness
+    {
+        [Fact]
+        public void Start_loads_the_config_and_closing_saves_it()
+        {
+            form.Show();
+            Assert.Equal("250", form.TextBox30.Text);
+            Assert.DoesNotContain("エラー", Log);
+
+            form.TextBox17.Text = "保存先/";
+            form.Close();
+
+            var saved = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            Assert.Equal("保存先/", saved.AppSettings.Settings["保存フォルダ"].Value);
+            saved.AppSettings.Settings["保存フォルダ"].Value = "";
+            saved.Save(ConfigurationSaveMode.Modified);
+        }
+    }
+}
