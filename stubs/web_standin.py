@@ -6,8 +6,8 @@ signed by a CA made with openssl on first start.
 
 usage: web_standin.py PORT SITE_FOLDER CA_FOLDER
 
-GET serves SITE_FOLDER/<host>/<path> (a path ending in / serves index.html; a stored file whose
-name holds the query wins over the bare path). The services that are not files:
+GET serves SITE_FOLDER/<host>/<path> (a folder serves its index.html; a stored file whose name
+holds the query wins over the bare path). The services that are not files:
 - search on find.2ch.sc, find.5ch.net, ff2ch.syoboi.jp, dig.2ch.net, www.google.co.jp (STR, q or
   keywords; Google's site:HOST narrows the hosts): a page linking every stored read.cgi thread
   page whose text holds the keyword;
@@ -117,7 +117,7 @@ class Handler(BaseHTTPRequestHandler):
         if path.endswith('/'):
             path += 'index.html'
         base = os.path.normpath(os.path.join(SITE, host, path.lstrip('/')))
-        for f in ([base + '?' + unquote(u.query)] if u.query else []) + [base]:
+        for f in ([base + '?' + unquote(u.query)] if u.query else []) + [base, os.path.join(base, 'index.html')]:
             if f.startswith(os.path.join(SITE, host)) and os.path.isfile(f):
                 with open(f, 'rb') as fh:
                     return self.send(200, fh.read(), 'application/octet-stream' if not f.endswith(('.html', '.htm')) else 'text/html')

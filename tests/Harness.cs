@@ -30,6 +30,7 @@ namespace nich_down.Tests
             form.end_flag = "end";
             form.proxy_lists = null;
             form.TextBox3.Text = "0";
+            form.CheckBox21.Checked = true;
             form.TextBox17.Text = Work + "/";
         }
 

@@ -1,0 +1,86 @@
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace nich_down.Tests
+{
+    public class DownloadTests : Harness
+    {
+        const string th = "http://egg.5ch.net/test/read.cgi/pic/1000000001/";
+
+        void ThreadWithImages(string url, string img_host)
+        {
+            Page(url, Thread("画像スレ", "http://" + img_host + "/a.jpg", "ttp://" + img_host + "/b.png"));
+            Serve("http://" + img_host + "/a.jpg", Jpeg(1));
+            Serve("http://" + img_host + "/b.png", Jpeg(2));
+        }
+
+        void RunThread(string url)
+        {
+            form.RadioButton6.Checked = true;
+            form.TextBox14.Text = url;
+            new single_batch_class(form).single_thread_main();
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void Thread_run_saves_every_image_with_curl_or_built_in(bool curl)
+        {
+            ThreadWithImages(th, "img.example.com");
+            form.checkBox44.Checked = curl;
+            RunThread(th);
+            Assert.Contains("取得画像数：2", Log);
+            Assert.Equal(Jpeg(1), File.ReadAllBytes(Path.Combine(Work, "a.jpg")));
+            Assert.True(File.Exists(Path.Combine(Work, "b.png")));
+        }
+
+        [Fact]
+        public void Page_that_cannot_be_fetched_is_reported_and_nothing_is_saved()
+        {
+            RunThread("http://egg.5ch.net/test/read.cgi/pic/1999999999/");
+            Assert.Contains("404", Log);
+            Assert.Contains("画像はありません。", Log);
+            Assert.Empty(Directory.GetFiles(Work, "*.jpg"));
+        }
+
+        [Fact]
+        public void Board_run_saves_each_thread_and_its_html()
+        {
+            Page("http://egg.5ch.net/brd/subback.html", "<html><title>画像板＠2ch掲示板</title><a href=\"1000000011/l50\">1: スレA (2)</a>\n<a href=\"1000000012/l50\">2: スレB (2)</a>\n</html>");
+            Page("http://egg.5ch.net/test/read.cgi/brd/1000000011/", Thread("スレA", "http://img.brd.test/c.jpg"));
+            Page("http://egg.5ch.net/test/read.cgi/brd/1000000012/", Thread("スレB", "http://img.brd.test/d.jpg"));
+            Serve("http://img.brd.test/c.jpg", Jpeg(3));
+            Serve("http://img.brd.test/d.jpg", Jpeg(4));
+            form.CheckBox17.Checked = true;
+            form.TextBox1.Text = "http://egg.5ch.net/brd/";
+            new batch_ita_class(form).ita_main_sub();
+            Assert.Contains("取得スレ数：2", Log);
+            foreach (var f in new[] { "c.jpg", "d.jpg", "1000000011.html", "1000000012.html" })
+                Assert.True(File.Exists(Path.Combine(Work, f)), f);
+            Assert.Contains("スレB", File.ReadAllText(Path.Combine(Work, "1000000012.html"), Sjis));
+        }
+
+        [Fact]
+        public void With_CheckBox45_the_page_comes_through_a_proxy_of_proxy_txt()
+        {
+            string other = Path.Combine(Work, "other_site");
+            string root = Path.GetFullPath(Path.Combine(Output, "../../../.."));
+            var proxy = Process.Start(new ProcessStartInfo("python3", $"\"{root}/stubs/web_standin.py\" 18181 \"{other}\" \"{root}/stubs/.ca\"") { UseShellExecute = false });
+            try
+            {
+                string url = "http://egg.5ch.net/test/read.cgi/pic/1000000002/";
+                Directory.CreateDirectory(Path.Combine(other, "egg.5ch.net/test/read.cgi/pic/1000000002"));
+                File.WriteAllBytes(Path.Combine(other, "egg.5ch.net/test/read.cgi/pic/1000000002/index.html"), Sjis.GetBytes(Thread("串スレ", "http://img.example.com/p.jpg")));
+                Serve("http://img.example.com/p.jpg", Jpeg(5));
+                File.WriteAllText("proxy.txt", "127.0.0.1:18181\n");
+                form.CheckBox45.Checked = true;
+                Until(() => false, 2);
+                RunThread(url);
+                Assert.True(File.Exists(Path.Combine(Work, "p.jpg")));
+            }
+            finally { proxy.Kill(); }
+        }
+    }
+}
