@@ -8,7 +8,6 @@ namespace nich_down.Tests
         [Fact]
         public void Start_loads_the_config_and_closing_saves_it()
         {
-            form.Show();
             Assert.Equal("250", form.TextBox30.Text);
             Assert.DoesNotContain("エラー", Log);
 

@@ -13,6 +13,7 @@ namespace nich_down.Tests
     {
         protected static readonly string Output = AppDomain.CurrentDomain.BaseDirectory;
         protected static readonly string Site = Environment.GetEnvironmentVariable("NICH_SITE");
+        protected static readonly string Port = Environment.GetEnvironmentVariable("STANDIN_PORT");
         protected static readonly Encoding Sjis = Encoding.GetEncoding("shift_jis");
         protected readonly string Work;
         protected readonly Form1 form;
@@ -24,8 +25,7 @@ namespace nich_down.Tests
             File.Copy(Path.Combine(Output, "2ch自動巡回画像ダウンローダ.exe.config"), Path.Combine(Work, "2ch自動巡回画像ダウンローダ.exe.config"));
             Directory.SetCurrentDirectory(Work);
             form = new Form1();
-            form.CreateControl();
-            _ = form.Handle;
+            form.Show();
             form.stop_flag = "start";
             form.end_flag = "end";
             form.proxy_lists = null;
@@ -73,6 +73,15 @@ namespace nich_down.Tests
             "</dl><form method=POST action=\"../../../bbs.cgi\"><textarea name=MESSAGE></textarea><input type=submit value=\"書き込む\"></form></body></html>";
 
         protected string Log => form.TextBox2.Text;
+
+        /// <summary>Opens the tabs the button sits on, as a user does, and clicks it.</summary>
+        protected static void Click(Button button)
+        {
+            for (Control c = button; c != null; c = c.Parent)
+                if (c is TabPage page && page.Parent is TabControl tabs)
+                    tabs.SelectedTab = page;
+            button.PerformClick();
+        }
 
         /// <summary>Pumps the form's messages until cond holds, for work the form starts on its own threads.</summary>
         protected static void Until(Func<bool> cond, int seconds = 60)
