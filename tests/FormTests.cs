@@ -46,8 +46,9 @@ namespace nich_down.Tests
             Click(form.Button24);
             Until(() => Log.Contains("数字以外の文字列が入ってます。"));
             form.TextBox35.Text = "5000";
+            form.TextBox2.Clear();
             Click(form.Button24);
-            Until(() => File.Exists("proxy.txt") && File.ReadAllText("proxy.txt").Contains(Port));
+            Until(() => Log.Contains("終了します。"));
             Assert.Equal(new[] { "127.0.0.1:" + Port }, File.ReadAllLines("proxy.txt"));
         }
 
