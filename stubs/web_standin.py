@@ -16,7 +16,7 @@ holds the query wins over the bare path). The services that are not files:
 - POST to a board's bbs.cgi records the posted fields.
 Records are appended to SITE_FOLDER/archived.txt and SITE_FOLDER/posted.txt.
 """
-import json, os, secrets, socketserver, ssl, subprocess, sys, threading
+import json, mimetypes, os, secrets, socketserver, ssl, subprocess, sys, threading
 from http.server import BaseHTTPRequestHandler, HTTPServer
 from urllib.parse import urlsplit, parse_qs, unquote, unquote_to_bytes
 
@@ -120,7 +120,7 @@ class Handler(BaseHTTPRequestHandler):
         for f in ([base + '?' + unquote(u.query)] if u.query else []) + [base, os.path.join(base, 'index.html')]:
             if f.startswith(os.path.join(SITE, host)) and os.path.isfile(f):
                 with open(f, 'rb') as fh:
-                    return self.send(200, fh.read(), 'application/octet-stream' if not f.endswith(('.html', '.htm')) else 'text/html')
+                    return self.send(200, fh.read(), mimetypes.guess_type(f)[0] or 'text/html')
         self.send(404, b'not found')
 
     def do_POST(self):
