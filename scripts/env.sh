@@ -9,13 +9,14 @@ if [ "$missing" -lt "$(echo $PACKAGES | wc -w)" ]; then
 fi
 if [ -z "$DISPLAY" ]; then
   Xvfb :77 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+  XVFB=$!
   export DISPLAY=:77
 fi
 PORT=${PORT:-18080}
 CA="$ROOT/stubs/.ca"
 python3 "$ROOT/stubs/web_standin.py" "$PORT" "$SITE" "$CA" 2>>"$SITE.log" &
 STANDIN=$!
-trap 'kill $STANDIN 2>/dev/null' EXIT
+trap 'kill $STANDIN $XVFB 2>/dev/null' EXIT
 for i in $(seq 50); do [ -f "$CA/ca.crt" ] && (echo > "/dev/tcp/127.0.0.1/$PORT") 2>/dev/null && break; sleep 0.2; done
 cert-sync --quiet --user "$CA/ca.crt" >/dev/null
 export http_proxy=http://127.0.0.1:$PORT https_proxy=http://127.0.0.1:$PORT no_proxy=localhost,127.0.0.1
