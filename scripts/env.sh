@@ -13,7 +13,7 @@ if [ -z "$DISPLAY" ]; then
   export DISPLAY=:77
 fi
 PORT=${PORT:-18080}
-CA="$ROOT/stubs/.ca"
+CA="$HOME/.cache/nich_down/ca"
 python3 "$ROOT/stubs/web_standin.py" "$PORT" "$SITE" "$CA" 2>>"$SITE.log" &
 STANDIN=$!
 trap 'kill $STANDIN $XVFB 2>/dev/null' EXIT

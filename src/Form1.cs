@@ -988,7 +988,7 @@ namespace nich_down
                     settings.Settings["機能の選択"].Value = chk.ToString();
 
                     // 設定ファイルを保存
-                    config.Save(ConfigurationSaveMode.Modified);
+                    config.Save(ConfigurationSaveMode.Full);
                     ConfigurationManager.RefreshSection("appSettings");
                 }
                 catch (Exception ex)

@@ -1,4 +1,5 @@
 using System.Configuration;
+using System.IO;
 using Xunit;
 
 namespace nich_down.Tests
@@ -16,8 +17,10 @@ namespace nich_down.Tests
 
             var saved = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             Assert.Equal("保存先/", saved.AppSettings.Settings["保存フォルダ"].Value);
+            // An empty setting keeps its value attribute, or the next start can't read it.
+            Assert.Contains("<add key=\"板url\" value=\"\" />", File.ReadAllText(saved.FilePath));
             saved.AppSettings.Settings["保存フォルダ"].Value = "";
-            saved.Save(ConfigurationSaveMode.Modified);
+            saved.Save(ConfigurationSaveMode.Full);
         }
     }
 }

@@ -1,5 +1,3 @@
-using System;
-using System.Data.OleDb;
 using System.IO;
 using System.Reflection;
 using Xunit;
@@ -8,17 +6,6 @@ namespace nich_down.Tests
 {
     public class DbTests : Harness
     {
-        static int Rows(string db)
-        {
-            var con = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + db);
-            var com = con.CreateCommand();
-            com.CommandText = "SELECT count(*) FROM table1";
-            con.Open();
-            int n = Convert.ToInt32(com.ExecuteScalar());
-            con.Close();
-            return n;
-        }
-
         void RunThread(string url)
         {
             form.RadioButton6.Checked = true;

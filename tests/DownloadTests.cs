@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -67,7 +68,7 @@ namespace nich_down.Tests
         {
             string other = Path.Combine(Work, "other_site");
             string root = Path.GetFullPath(Path.Combine(Output, "../../../.."));
-            var proxy = Process.Start(new ProcessStartInfo("python3", $"\"{root}/stubs/web_standin.py\" 18181 \"{other}\" \"{root}/stubs/.ca\"") { UseShellExecute = false });
+            var proxy = Process.Start(new ProcessStartInfo("python3", $"\"{root}/stubs/web_standin.py\" 18181 \"{other}\" \"{Environment.GetEnvironmentVariable("HOME")}/.cache/nich_down/ca\"") { UseShellExecute = false });
             try
             {
                 string url = "http://egg.5ch.net/test/read.cgi/pic/1000000002/";

@@ -94,6 +94,18 @@ namespace nich_down.Tests
             }
         }
 
+        /// <summary>How many rows table1 of the .mdb holds, read through the OleDb stand-in.</summary>
+        protected static int Rows(string db)
+        {
+            var con = new System.Data.OleDb.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + db);
+            var com = con.CreateCommand();
+            com.CommandText = "SELECT count(*) FROM table1";
+            con.Open();
+            int n = Convert.ToInt32(com.ExecuteScalar());
+            con.Close();
+            return n;
+        }
+
         protected static string[] Records(string name) =>
             File.Exists(Path.Combine(Site, name)) ? File.ReadAllLines(Path.Combine(Site, name)) : new string[0];
     }

@@ -1,4 +1,3 @@
-using System.Data.OleDb;
 using System.IO;
 using Xunit;
 
@@ -35,12 +34,7 @@ namespace nich_down.Tests
             Assert.False(File.Exists(Path.Combine(Work, "vidB2.mp4")));
 
             Click(form.Button17);
-            var con = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=youtube.mdb");
-            var com = con.CreateCommand();
-            com.CommandText = "SELECT count(*) FROM table1";
-            con.Open();
-            Assert.Equal(0L, com.ExecuteScalar());
-            con.Close();
+            Assert.Equal(0, Rows("youtube.mdb"));
         }
 
         [Fact]
