@@ -166,6 +166,7 @@ namespace nich_down
                 //送信するデータを書き込む
                 reqStream.Write(postDataBytes, 0, postDataBytes.Length);
                 reqStream.Close();
+                webRQ.GetResponse().Close();
             }
             catch (System.Net.WebException ex)
             {

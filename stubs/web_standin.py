@@ -31,7 +31,7 @@ def make_ca():
     if not os.path.exists(crt):
         os.makedirs(CA, exist_ok=True)
         subprocess.run(['openssl', 'req', '-x509', '-newkey', 'rsa:2048', '-nodes', '-days', '3650',
-                        '-keyout', key, '-out', crt, '-subj', '/CN=nich_down web stand-in CA'],
+                        '-keyout', key, '-out', crt, '-subj', '/CN=nich_down web stand-in CA ' + secrets.token_hex(4)],
                        check=True, capture_output=True)
 
 
