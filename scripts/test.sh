@@ -8,6 +8,7 @@ source scripts/env.sh
 dotnet build -nologo -v q tests/nich_down.Tests.csproj
 OUT=tests/bin/Debug/net48
 working_folder $OUT
+cp src/App.config $OUT/nich_down.Tests.dll.config  # every run starts from the shipped settings
 RUNNER=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)
 set +e
 (cd $OUT && mono "$RUNNER/xunit.console.exe" nich_down.Tests.dll -parallel none "$@") | tee "$SITE.out"
