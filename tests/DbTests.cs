@@ -6,13 +6,6 @@ namespace nich_down.Tests
 {
     public class DbTests : Harness
     {
-        void RunThread(string url)
-        {
-            form.RadioButton6.Checked = true;
-            form.TextBox14.Text = url;
-            new single_batch_class(form).single_thread_main();
-        }
-
         [Fact]
         public void Same_image_from_another_thread_is_deleted_with_the_duplicate_hash_DB()
         {

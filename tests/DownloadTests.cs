@@ -17,13 +17,6 @@ namespace nich_down.Tests
             Serve("http://" + img_host + "/b.png", Jpeg(2));
         }
 
-        void RunThread(string url)
-        {
-            form.RadioButton6.Checked = true;
-            form.TextBox14.Text = url;
-            new single_batch_class(form).single_thread_main();
-        }
-
         [Theory]
         [InlineData(true)]
         [InlineData(false)]

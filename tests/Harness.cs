@@ -74,6 +74,14 @@ namespace nich_down.Tests
 
         protected string Log => form.TextBox2.Text;
 
+        /// <summary>スレを取得 with the URL in スレURL, run as 開始 runs it.</summary>
+        protected void RunThread(string url)
+        {
+            form.RadioButton6.Checked = true;
+            form.TextBox14.Text = url;
+            new single_batch_class(form).single_thread_main();
+        }
+
         /// <summary>Opens the tabs the button sits on, as a user does, and clicks it.</summary>
         protected static void Click(Button button)
         {

@@ -31,9 +31,7 @@ namespace nich_down.Tests
             string th = "http://egg.5ch.net/test/read.cgi/pic/1000000201/";
             Page(th, Thread("魚拓スレ"));
             form.checkBox34.Checked = form.checkBox35.Checked = form.checkBox31.Checked = true;
-            form.RadioButton6.Checked = true;
-            form.TextBox14.Text = th;
-            new single_batch_class(form).single_thread_main();
+            RunThread(th);
             Assert.Contains("archive.is\t" + th, Records("archived.txt"));
             Assert.Contains("web.archive.org\t" + th, Records("archived.txt"));
             Assert.Equal(2, File.ReadAllLines("output.txt").Length);
@@ -50,9 +48,7 @@ namespace nich_down.Tests
             form.CheckBox24.Checked = form.CheckBox4.Checked = form.RadioButton7.Checked = form.CheckBox94.Checked = true;
             form.TextBox9.Text = "%def%";
             form.TextBox12.Text = "%th_id%";
-            form.RadioButton6.Checked = true;
-            form.TextBox14.Text = th;
-            new single_batch_class(form).single_thread_main();
+            RunThread(th);
 
             string jpg = Path.Combine(Work, "1000000202", "z.jpg");
             var exif = Process.Start(new ProcessStartInfo("exiftool", "-s3 -XPTitle \"" + jpg + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
