@@ -11,6 +11,7 @@ if [ -z "$DISPLAY" ]; then
   Xvfb :77 -screen 0 1280x1024x24 >/dev/null 2>&1 &
   XVFB=$!
   export DISPLAY=:77
+  for i in $(seq 50); do [ -S /tmp/.X11-unix/X77 ] && break; sleep 0.1; done
 fi
 PORT=${PORT:-18080}
 CA="$HOME/.cache/nich_down/ca"

@@ -12,15 +12,16 @@ namespace nich_down.Tests
             form.open_url = "https://www2.5ch.net/5ch.html";
             Page(form.open_url, "<B>画像</B><BR><A HREF=https://egg.5ch.net/pic3/>画像3</A><br>\n<A HREF=https://mao.5ch.net/news/>ニュース</A><br>");
             Click(form.Button5);
-            Until(() => form.ComboBox1.Items.Count == 2);
+            Until(() => Log.Contains("取得数："));
             Assert.Equal("https://egg.5ch.net/pic3/(画像3)", form.ComboBox1.Items[0]);
             form.ComboBox1.SelectedIndex = 0;
             Assert.Equal("https://egg.5ch.net/pic3/", form.TextBox1.Text);
 
             Page("https://egg.5ch.net/pic3/subback.html", "<a href=\"1000000301/l50\">1: 一つ目 (12)</a>\n<a href=\"1000000302/l50\">2: 二つ目 (3)</a>");
             form.RadioButton6.Checked = true;
+            form.TextBox2.Clear();
             Click(form.Button5);
-            Until(() => form.ComboBox2.Items.Count == 2);
+            Until(() => Log.Contains("取得数："));
             Assert.Equal("1000000301/(一つ目 (12))", form.ComboBox2.Items[0]);
             Assert.Equal("2", form.TextBox13.Text);
             form.ComboBox2.SelectedIndex = 1;
