@@ -1,5 +1,6 @@
-# Sourced by scripts/start.sh and scripts/test.sh: installs what is missing (as root), starts Xvfb
-# when there is no DISPLAY and the web stand-in (stubs/web_standin.py) on SITE, trusts its CA for
+# Sourced by scripts/start.sh and scripts/test.sh with the project to build: installs what is
+# missing (as root), builds (before the variables below, so the restore reaches the package source
+# directly), starts Xvfb when there is no DISPLAY and the web stand-in (stubs/web_standin.py) on SITE, trusts its CA for
 # Mono, and sets the environment the program runs in.
 ROOT=$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)
 PACKAGES="mono-devel libgdiplus libmono-sqlite4.0-cil sqlite3 xvfb xauth curl openssl p7zip-full libimage-exiftool-perl chromium chromium-driver fonts-noto-cjk"
@@ -7,6 +8,7 @@ missing=$(dpkg-query -W -f '${Package} ${Status}\n' $PACKAGES 2>/dev/null | grep
 if [ "$missing" -lt "$(echo $PACKAGES | wc -w)" ]; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $PACKAGES >/dev/null
 fi
+dotnet build -nologo -v q "$1"
 if [ -z "$DISPLAY" ]; then
   Xvfb :77 -screen 0 1280x1024x24 >/dev/null 2>&1 &
   XVFB=$!

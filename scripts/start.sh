@@ -4,8 +4,7 @@
 set -e
 cd "$(dirname "$0")/.."
 SITE=${SITE:-$PWD/site}
-source scripts/env.sh
-dotnet build -nologo -v q nich_down.csproj
+source scripts/env.sh nich_down.csproj
 working_folder bin/Debug/net48
 cd bin/Debug/net48
 mono 2ch自動巡回画像ダウンローダ.exe
