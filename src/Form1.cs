@@ -434,8 +434,10 @@ namespace nich_down
             {
                 try
                 {
-                    // アプリケーション構成ファイルを取得
-                    var config = (NameValueCollection)ConfigurationManager.AppSettings;
+                    // アプリケーション構成ファイルを取得 (その時点のファイルの内容)
+                    var config = new NameValueCollection();
+                    foreach (KeyValueConfigurationElement el in ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings)
+                        config.Add(el.Key, el.Value);
 
                     bool_to_text bl_to = new();
 
@@ -1115,8 +1117,6 @@ namespace nich_down
         /// <param name="e"></param>
         private void Form1_Load(object sender, EventArgs e)
         {
-            hokan_load();
-
             if (File.Exists("./2ch自動巡回画像ダウンローダ.exe.config"))
             {
                 read_config_file();
@@ -1126,6 +1126,8 @@ namespace nich_down
                 TextBox2.Clear();
                 TextBox2.AppendText("2ch自動巡回画像ダウンローダ.exe.configがありません。");
             }
+
+            hokan_load();
 
             if (CheckBox51.Checked)
             {

@@ -1,6 +1,8 @@
-// Shared test set-up: a fresh working folder per test, the real Form1 with its handle, pages
-// written into the web stand-in's site folder, and a message pump for the form's own threads.
+// Shared test set-up: a fresh working folder per test, the real Form1 with its handle, the shipped
+// settings again after each test, pages written into the web stand-in's site folder, and a message
+// pump for the form's own threads.
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
@@ -38,6 +40,7 @@ namespace nich_down.Tests
         {
             form.Dispose();
             Directory.SetCurrentDirectory(Output);
+            File.Copy(Path.Combine(Output, "2ch自動巡回画像ダウンローダ.exe.config"), ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath, true);
         }
 
         /// <summary>Copies a launcher or an empty database from the output folder.</summary>
