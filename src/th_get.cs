@@ -1,9 +1,10 @@
 /*
- * URLを取得 (Button5). With 板を取得 (RadioButton4) it reads the board list page (open_url) and
- * puts every board into ComboBox1 as "URL(name)". With スレを取得 (RadioButton6) it reads
- * subback.html of the board in TextBox1 and puts every thread into ComboBox2 as "ID/(title)", or
- * for open2ch (RadioButton59) as "/test/read.cgi/board/ID/(title)", the forms that the combo
- * handlers take apart. It runs on a worker thread and reaches the form through Invoke.
+ * URLを取得 (Button5). With 板を取得 (RadioButton4) it reads the board list page (the address that
+ * open_url starts with; every run overwrites open_url with its current URL) and puts every board
+ * into ComboBox1 as "URL(name)". With スレを取得 (RadioButton6) it reads subback.html of the board
+ * in TextBox1 and puts every thread into ComboBox2 as "ID/(title)", or for open2ch
+ * (RadioButton59) as "/test/read.cgi/board/ID/(title)", the forms that the combo handlers take
+ * apart. It runs on a worker thread and reaches the form through Invoke.
  */
 using System;
 using System.Collections;
@@ -26,7 +27,7 @@ namespace nich_down
         {
             _Form1.Invoke(new del_without_argument(_Form1.Combo_del));
 
-            string url = _Form1.open_url;
+            string url = "https://www2.5ch.net/5ch.html";
             string coding = "shift-jis";
             string reg = @"<a href=""?(https?://[\-_.0-9a-zA-Z]+\.(5ch\.net|bbspink\.com|open2ch\.net|2ch\.sc)/[\-_.0-9a-zA-Z]+/)""?>([^<]+)</a>";
             int select_c = 3;

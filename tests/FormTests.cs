@@ -9,8 +9,11 @@ namespace nich_down.Tests
         [Fact]
         public void URL_button_fills_the_board_and_thread_lists_and_Button8_writes_them()
         {
-            form.open_url = "https://www2.5ch.net/5ch.html";
-            Page(form.open_url, "<B>画像</B><BR><A HREF=https://egg.5ch.net/pic3/>画像3</A><br>\n<A HREF=https://mao.5ch.net/news/>ニュース</A><br>");
+            Page("http://egg.5ch.net/test/read.cgi/pic/1000000081/", Thread("前のスレ"));
+            RunThread("http://egg.5ch.net/test/read.cgi/pic/1000000081/");
+            form.RadioButton4.Checked = true;
+            form.TextBox2.Clear();
+            Page("https://www2.5ch.net/5ch.html", "<B>画像</B><BR><A HREF=https://egg.5ch.net/pic3/>画像3</A><br>\n<A HREF=https://mao.5ch.net/news/>ニュース</A><br>");
             Click(form.Button5);
             Until(() => Log.Contains("取得数："));
             Assert.Equal("https://egg.5ch.net/pic3/(画像3)", form.ComboBox1.Items[0]);
