@@ -7,16 +7,17 @@ signed by a CA made with openssl on first start.
 usage: web_standin.py PORT SITE_FOLDER CA_FOLDER
 
 GET serves SITE_FOLDER/<host>/<path> (a folder serves its index.html; a stored file whose name
-holds the query wins over the bare path). The services that are not files:
+holds the query wins over the bare path), with the file's modification time as Last-Modified.
+The services that are not files:
 - search on find.2ch.sc, find.5ch.net, ff2ch.syoboi.jp, dig.2ch.net, www.google.co.jp (STR, q or
   keywords; Google's site:HOST narrows the hosts): a page linking every stored read.cgi thread
-  page whose text holds the keyword;
+  page whose text holds the keyword, with the thread's title as the link text;
 - archive.is: the front page carries a fresh submitid; POST /submit/ with it records the url;
 - web.archive.org: /save/<url> records the url;
 - POST to a board's bbs.cgi records the posted fields.
 Records are appended to SITE_FOLDER/archived.txt and SITE_FOLDER/posted.txt.
 """
-import json, mimetypes, os, secrets, socketserver, ssl, subprocess, sys, threading
+import email.utils, json, mimetypes, os, re, secrets, socketserver, ssl, subprocess, sys, threading
 from http.server import BaseHTTPRequestHandler, HTTPServer
 from urllib.parse import urlsplit, parse_qs, unquote, unquote_to_bytes
 
@@ -79,9 +80,11 @@ class Handler(BaseHTTPRequestHandler):
         u = urlsplit(self.path)
         return (u.hostname or self.headers.get('Host', '').split(':')[0]), u
 
-    def send(self, code, body, ctype='text/html; charset=utf-8'):
+    def send(self, code, body, ctype='text/html; charset=utf-8', mtime=None):
         self.send_response(code)
         self.send_header('Content-Type', ctype)
+        if mtime is not None:
+            self.send_header('Last-Modified', email.utils.formatdate(mtime, usegmt=True))
         self.send_header('Content-Length', str(len(body)))
         self.end_headers()
         self.wfile.write(body)
@@ -120,7 +123,7 @@ class Handler(BaseHTTPRequestHandler):
         for f in ([base + '?' + unquote(u.query)] if u.query else []) + [base, os.path.join(base, 'index.html')]:
             if f.startswith(os.path.join(SITE, host)) and os.path.isfile(f):
                 with open(f, 'rb') as fh:
-                    return self.send(200, fh.read(), mimetypes.guess_type(f)[0] or 'text/html')
+                    return self.send(200, fh.read(), mimetypes.guess_type(f)[0] or 'text/html', os.path.getmtime(f))
         self.send(404, b'not found')
 
     def do_POST(self):
@@ -157,8 +160,9 @@ class Handler(BaseHTTPRequestHandler):
                 with open(os.path.join(top, name), 'rb') as fh:
                     text = decode(fh.read())
                 if all(w in text for w in words):
-                    links.append('http://' + os.path.dirname(rel).replace(os.sep, '/') + '/')
-        page = ''.join('<a href="%s">%s</a><br>\n' % (l, l) for l in sorted(links))
+                    title = re.search(r'<title>(.*?)</title>', text)
+                    links.append(('http://' + os.path.dirname(rel).replace(os.sep, '/') + '/', title.group(1) if title else 'スレ'))
+        page = ''.join('<a href="%s">%s</a><br>\n' % l for l in sorted(links))
         self.send(200, ('<html><body>%s</body></html>' % page).encode())
 
 

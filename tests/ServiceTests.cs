@@ -21,6 +21,7 @@ namespace nich_down.Tests
             form.CheckBox11.Checked = true;
             form.TextBox27.Text = "0";
             new batch_kensaku_class(form).kensaku_sub();
+            Assert.DoesNotContain("</a>", Log);
             Assert.Contains(th + "を取得します", Log);
             Assert.True(File.Exists(Path.Combine(Work, img)));
         }
