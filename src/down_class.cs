@@ -488,6 +488,7 @@ namespace nich_down
                     string rangde = Regex.Replace(System.IO.Path.GetRandomFileName(), @"\.", "");
                     file_a = "";
                     file_a = rangde + img_exta;
+                    filepath = Path.Combine(Path.GetDirectoryName(filepath), file_a);
 
                 }
             }

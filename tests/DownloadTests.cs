@@ -31,6 +31,23 @@ namespace nich_down.Tests
         }
 
         [Fact]
+        public void Name_limit_saves_a_short_random_name_that_keeps_the_server_time()
+        {
+            string th = "http://egg.5ch.net/test/read.cgi/pic/1000000003/";
+            string img = "http://img.example.com/a_very_long_image_file_name_for_the_limit_test.jpg";
+            Page(th, Thread("長い名前スレ", img));
+            var server_time = new DateTime(2020, 1, 2, 3, 4, 5, DateTimeKind.Utc);
+            File.SetLastWriteTimeUtc(Serve(img, Jpeg(6)), server_time);
+            form.CheckBox16.Checked = form.CheckBox2.Checked = true;
+            form.TextBox30.Text = "40";
+            RunThread(th);
+            string saved = Directory.GetFiles(Work, "*.jpg").Single();
+            Assert.Matches(@"^[a-z0-9]{11}\.jpg$", Path.GetFileName(saved));
+            Assert.Equal(Jpeg(6), File.ReadAllBytes(saved));
+            Assert.Equal(server_time, File.GetLastWriteTimeUtc(saved));
+        }
+
+        [Fact]
         public void Page_that_cannot_be_fetched_is_reported_and_nothing_is_saved()
         {
             RunThread("http://egg.5ch.net/test/read.cgi/pic/1999999999/");

@@ -43,18 +43,27 @@ namespace nich_down.Tests
             File.Copy(Path.Combine(Output, "2ch自動巡回画像ダウンローダ.exe.config"), ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath, true);
         }
 
+        /// <summary>Writes one setting into the settings file, as a user edits it.</summary>
+        protected static void Set(string key, string value)
+        {
+            var saved = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            saved.AppSettings.Settings[key].Value = value;
+            saved.Save(ConfigurationSaveMode.Full);
+        }
+
         /// <summary>Copies a launcher or an empty database from the output folder.</summary>
         protected void Bring(string name) => File.Copy(Path.Combine(Output, name), Path.Combine(Work, name), true);
 
-        /// <summary>Stores a page in the stand-in's site folder for the URL.</summary>
+        /// <summary>Stores a page in the stand-in's site folder for the URL; Serve gives the file's path.</summary>
         protected static void Page(string url, string text, Encoding enc = null) => Serve(url, (enc ?? Sjis).GetBytes(text));
 
-        protected static void Serve(string url, byte[] data)
+        protected static string Serve(string url, byte[] data)
         {
             var u = new Uri(url);
             string path = Path.Combine(Site, u.Host + Uri.UnescapeDataString(u.AbsolutePath) + (url.EndsWith("/") ? "index.html" : "") + (u.Query.Length > 0 ? u.Query : ""));
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllBytes(path, data);
+            return path;
         }
 
         /// <summary>A small real JPEG, different for each seed.</summary>
