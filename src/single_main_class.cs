@@ -63,8 +63,9 @@ namespace nich_down
             }
 
             // For 5ch.net with checkBox32 on, the address goes to selenium.com_post first, and
-            // with checkBox41 the whole of main_th then runs again for the same address. With
-            // checkBox40 on, the visit ends here for every 5ch.net address.
+            // with checkBox41 the whole of main_th then runs again for the same address until
+            // stop_flag is "stop". With checkBox40 on, the visit ends here for every 5ch.net
+            // address.
             if (Regex.IsMatch(url, @"5ch.net", RegexOptions.IgnoreCase))
             {
                 if (_Form1.checkBox32.Checked)
@@ -73,7 +74,7 @@ namespace nich_down
 
                     selenium_obj.com_post(url);
 
-                    if (_Form1.checkBox41.Checked)
+                    if (_Form1.checkBox41.Checked && f1.stop_flag != "stop")
                     {
 
                         main_th(url);

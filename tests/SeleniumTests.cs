@@ -24,6 +24,22 @@ namespace nich_down.Tests
         }
 
         [Fact]
+        public void Stop_ends_the_forever_loop_of_comments()
+        {
+            string th = "http://egg.5ch.net/test/read.cgi/pic/1000000703/";
+            Page(th, Thread("永久スレ"));
+            File.WriteAllText("一行コメント.txt", "何度でも\r\n", Sjis);
+            form.radioButton141.Checked = form.checkBox32.Checked = form.checkBox41.Checked = true;
+            form.RadioButton6.Checked = true;
+            form.TextBox14.Text = th;
+            Click(form.Button1);
+            Until(() => Records("posted.txt").Any(r => r.Contains("何度でも")));
+            Click(form.Button2);
+            Until(() => Log.Contains("終わりました。"), 30);
+            Assert.Contains("終わりました。", Log);
+        }
+
+        [Fact]
         public void Missing_comment_file_is_reported_and_nothing_is_posted()
         {
             int before = Records("posted.txt").Length;
