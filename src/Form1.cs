@@ -1013,6 +1013,8 @@ namespace nich_down
         private void formClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             save_config_file();
+            // タスクトレイのアイコンを消す
+            Notice.Dispose();
         }
 
 

@@ -7,13 +7,6 @@ namespace nich_down.Tests
 {
     public class ConfigTests : Harness
     {
-        static void Set(string key, string value)
-        {
-            var saved = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            saved.AppSettings.Settings[key].Value = value;
-            saved.Save(ConfigurationSaveMode.Full);
-        }
-
         [Fact]
         public void Start_loads_the_config_and_closing_saves_it()
         {

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -54,6 +55,21 @@ namespace nich_down.Tests
             Click(form.Button24);
             Until(() => Log.Contains("終了します。"));
             Assert.Equal(new[] { "127.0.0.1:" + Port }, File.ReadAllLines("proxy.txt"));
+        }
+
+        [Fact]
+        public void Closing_takes_the_tray_icon_away()
+        {
+            Bring("icon.ico");
+            Set("タスクトレイに常駐する", "1");
+            var started = new Form1();
+            started.Show();
+            var notice = (NotifyIcon)typeof(Form1).GetField("Notice", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(started);
+            Assert.True(notice.Visible);
+            bool removed = false;
+            notice.Disposed += (s, e) => removed = true;
+            Click(started.Button3);
+            Assert.True(removed);
         }
 
         [Fact]
