@@ -1,7 +1,7 @@
 # Sourced by scripts/start.sh and scripts/test.sh with the project to build: installs what is
 # missing (as root), builds (before the variables below, so the restore reaches the package source
-# directly), starts Xvfb when there is no DISPLAY and the web stand-in (stubs/web_standin.py) on SITE, trusts its CA for
-# Mono, and sets the environment the program runs in.
+# directly), starts Xvfb when there is no DISPLAY and the web stand-in (stubs/web_standin.py) on
+# SITE, trusts its CA for Mono, and sets the environment the program runs in.
 ROOT=$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)
 PACKAGES="mono-devel libgdiplus libmono-sqlite4.0-cil sqlite3 xvfb xauth curl openssl p7zip-full libimage-exiftool-perl chromium chromium-driver fonts-noto-cjk"
 missing=$(dpkg-query -W -f '${Package} ${Status}\n' $PACKAGES 2>/dev/null | grep -c 'install ok installed')
