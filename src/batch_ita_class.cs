@@ -3,9 +3,9 @@
  * checks the wait, timeout and pause boxes and the URL, and can record the URL in url.txt. It then
  * hands URLs to main_ita_class.main_loop in one of three ways: once, once per line of url.txt, or
  * repeatedly with a pause between rounds. Every control value is read from _Form1, and every
- * message or progress update goes back to it through Invoke. A failed check sets a stop flag on a
- * private Form1 instance, which ends the batch loops and skips the repeat stage. At the end the
- * pass can close the window or start itself over.
+ * message or progress update goes back to it through Invoke. A failed check sets the form's stop
+ * flag, which ends the batch loops and skips the repeat stage. At the end the pass can close the
+ * window or start itself over.
  */
 namespace nich_down
 {
@@ -42,11 +42,13 @@ namespace nich_down
         /// </summary>
         public void ita_main_sub()
         {
-            // stop_form and end_form are new Form1 instances, separate from _Form1, so their flags
-            // belong to this run; stop_flag starts as "start" and only the checks below change it.
-            Form1 stop_form = new Form1();
+        // checkBox43 starts the pass again from here.
+        restart:
+            // stop_form and end_form are the running form, whose flags every Form1 shares;
+            // stop_flag starts as "start" and only the checks below or 終了 change it.
+            Form1 stop_form = this._Form1;
             stop_form.stop_flag = "start";
-            Form1 end_form = new Form1();
+            Form1 end_form = this._Form1;
             end_form.end_flag = "start";
             // The file listing happens only when both checkBox32 and radioButton142 are checked.
             if (this._Form1.checkBox32.Checked && this._Form1.radioButton142.Checked)
@@ -83,8 +85,8 @@ namespace nich_down
                 }
             }
             // \D matches any non-digit, so "1500" passes while "1.5", "-3" or " 10" fail; an empty
-            // box has no character to match and also passes. IgnoreCase has no effect on this
-            // pattern.
+            // box has no character to match and also passes, except TextBox8, which must also parse
+            // as an int. IgnoreCase has no effect on this pattern.
             if (Regex.IsMatch(this._Form1.TextBox3.Text, @"\D", RegexOptions.IgnoreCase))
             {
                 this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "ウエイトが不正です。数字以外の文字列が入っています。。", 2 });
@@ -95,7 +97,7 @@ namespace nich_down
                 this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "タイムアウトが不正です。数字以外の文字列が入っています。", 2 });
                 stop_form.stop_flag = "stop";
             }
-            if (Regex.IsMatch(this._Form1.TextBox8.Text, @"\D", RegexOptions.IgnoreCase))
+            if (Regex.IsMatch(this._Form1.TextBox8.Text, @"\D", RegexOptions.IgnoreCase) || !int.TryParse(this._Form1.TextBox8.Text, out _))
             {
                 this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "停止時間が不正です。数字以外の文字列が入っています。", 2 });
                 stop_form.stop_flag = "stop";
@@ -148,15 +150,14 @@ namespace nich_down
                 main_ita_class single_ita = new main_ita_class(this._Form1);
                 single_ita.main_loop(url);
             }
-            // Number of lines the batch stage read from url.txt; the forever stage reuses this
-            // count as its limit instead of the length of its own re-read.
+            // Number of lines the batch stage read from url.txt.
             int line_count = 0;
             if (this._Form1.RadioButton13.Checked)
             {
                 int index = 0;
                 string[] readText = null;
                 // readText stays null when url.txt is missing or unreadable; the length and line
-                // reads below then throw and are reported by their catches.
+                // reads below then throw, are reported by their catches and end the stage.
                 if (File.Exists("url.txt"))
                 {
                     try
@@ -182,7 +183,7 @@ namespace nich_down
                 }
                 // Walks the lines in file order. With 3 lines, index runs 0, 1, 2, and after the
                 // third call line_count (3) <= index + 1 (3) breaks. stop_flag is only tested
-                // before moving on, so the first line runs even after a failed check.
+                // before moving on; after a failed check main_loop itself does nothing.
                 do
                 {
                     this._Form1.Invoke(new progDelegate(this._Form1.prog3), new object[] { index, 3 });
@@ -194,6 +195,7 @@ namespace nich_down
                     catch (Exception line_exception)
                     {
                         this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { line_exception.Message, 2 });
+                        break;
                     }
                     this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { url, 16 });
                     this._Form1.open_url = url;
@@ -208,9 +210,9 @@ namespace nich_down
                 while (stop_form.stop_flag != "stop");
             }
             // Forever mode over the list, entered after the one-pass batch has finished. Each
-            // round re-reads url.txt, walks it with the same break rule using line_count from the
-            // first read, then sleeps TextBox8 milliseconds. Rounds end only once stop_flag is
-            // "stop".
+            // round re-reads url.txt, walks it with the same break rule over the lines it read
+            // (none when the file is missing), then sleeps TextBox8 milliseconds. Rounds end only
+            // once stop_flag is "stop".
             if (this._Form1.RadioButton13.Checked && this._Form1.CheckBox3.Checked)
             {
                 do
@@ -229,7 +231,7 @@ namespace nich_down
                             this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { loop_read_exception.Message, 2 });
                         }
                     }
-                    this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { lines.Length.ToString(), 15 });
+                    this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { lines?.Length.ToString(), 15 });
                     do
                     {
                         this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { index.ToString(), 7 });
@@ -240,11 +242,12 @@ namespace nich_down
                         catch (Exception loop_line_exception)
                         {
                             this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { loop_line_exception.Message, 2 });
+                            break;
                         }
                         this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { url, 16 });
                         main_ita_class loop_ita = new main_ita_class(this._Form1);
                         loop_ita.main_loop(url);
-                        if (line_count <= index + 1)
+                        if (lines.Length <= index + 1)
                         {
                             break;
                         }
@@ -306,10 +309,10 @@ namespace nich_down
                 this._Form1.Invoke(new del_without_argument(this._Form1.win_exit));
             }
             // checkBox43 starts the whole method again from the top, re-running the checks and
-            // re-reading the files; each restart is a nested call on the same thread.
+            // re-reading the files, on the same thread without nesting a call.
             if (this._Form1.checkBox43.Checked)
             {
-                this.ita_main_sub();
+                goto restart;
             }
         }
 

@@ -2,8 +2,8 @@
  * Runs keyword searches the same way the board batch runs pages. It checks the wait, timeout and
  * pause boxes, and can record the keyword from TextBox15 in キーワード.txt. It then hands keywords to
  * kensaku_main_class.ken_main_kansu once, once per line of that file, or repeatedly with a pause
- * between rounds. There is no URL check, so single mode searches whatever text is typed. A stop
- * flag on a private Form1 instance, set by failed checks, ends the loops, and the run can finish
+ * between rounds. There is no URL check, so single mode searches whatever text is typed. The
+ * form's stop flag, set by failed checks, ends the loops, and the run can finish
  * by closing the window or restarting itself.
  */
 namespace nich_down
@@ -29,9 +29,11 @@ namespace nich_down
 
         public void kensaku_sub()
         {
-            Form1 stop_form = new Form1();
+        // checkBox43 starts the run again from here.
+        restart:
+            Form1 stop_form = this._Form1;
             stop_form.stop_flag = "start";
-            Form1 end_form = new Form1();
+            Form1 end_form = this._Form1;
             end_form.end_flag = "start";
             // Fills the shared batch_ita_class.com_lists, not a field of this class, with every
             // .txt file under textBox66, subfolders included.
@@ -67,7 +69,7 @@ namespace nich_down
                 }
             }
             // Same digits-only rule as the board batch: any non-digit, as in "2s", fails, while an
-            // empty box passes.
+            // empty box passes, except the pause, which must also parse as an int.
             if (Regex.IsMatch(this._Form1.TextBox3.Text, @"\D", RegexOptions.IgnoreCase))
             {
                 this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "ウエイトが不正です。数字以外の文字列が入っています。。", 2 });
@@ -78,7 +80,7 @@ namespace nich_down
                 this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "タイムアウトが不正です。数字以外の文字列が入っています。", 2 });
                 stop_form.stop_flag = "stop";
             }
-            if (Regex.IsMatch(this._Form1.TextBox8.Text, @"\D", RegexOptions.IgnoreCase))
+            if (Regex.IsMatch(this._Form1.TextBox8.Text, @"\D", RegexOptions.IgnoreCase) || !int.TryParse(this._Form1.TextBox8.Text, out _))
             {
                 this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "停止時間が不正です。数字以外の文字列が入っています。", 2 });
                 stop_form.stop_flag = "stop";
@@ -131,7 +133,7 @@ namespace nich_down
                 kensaku_main_class single_search = new kensaku_main_class(this._Form1);
                 single_search.ken_main_kansu(keyword);
             }
-            // Line count from the one-pass batch; the forever stage reuses it as its limit.
+            // Line count from the one-pass batch.
             int line_count = 0;
             if (this._Form1.RadioButton13.Checked)
             {
@@ -149,13 +151,13 @@ namespace nich_down
                         this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { list_exception.Message, 2 });
                     }
                 }
-                // Here readText.Length is read outside any try, so a missing or unreadable keyword
-                // file makes these lines throw out of the method.
+                // A missing or unreadable keyword file leaves readText null; the reads of its length
+                // and lines then throw, are reported and end the stage.
                 this._Form1.Invoke(new progDelegate(this._Form1.prog3), new object[] { 0, 1 });
-                this._Form1.Invoke(new progDelegate(this._Form1.prog3), new object[] { readText.Length, 2 });
-                this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { readText.Length.ToString(), 15 });
                 try
                 {
+                    this._Form1.Invoke(new progDelegate(this._Form1.prog3), new object[] { readText.Length, 2 });
+                    this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { readText.Length.ToString(), 15 });
                     line_count = readText.Length;
                 }
                 catch (Exception count_exception)
@@ -174,6 +176,7 @@ namespace nich_down
                     catch (Exception line_exception)
                     {
                         this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { line_exception.Message, 2 });
+                        break;
                     }
                     kensaku_main_class batch_search = new kensaku_main_class(this._Form1);
                     batch_search.ken_main_kansu(keyword);
@@ -187,7 +190,7 @@ namespace nich_down
                 while (stop_form.stop_flag != "stop");
             }
             // Forever mode over the keyword file, entered after the one-pass batch. Each round
-            // re-reads the file, searches up to line_count lines from the first read, then pauses
+            // re-reads the file, searches the lines it read (none when it is missing), then pauses
             // TextBox8 milliseconds. Unlike the one-pass batch, it sends no progress or per-line
             // messages.
             if (this._Form1.RadioButton13.Checked && this._Form1.CheckBox3.Checked)
@@ -217,10 +220,11 @@ namespace nich_down
                         catch (Exception loop_line_exception)
                         {
                             this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { loop_line_exception.Message, 2 });
+                            break;
                         }
                         kensaku_main_class loop_search = new kensaku_main_class(this._Form1);
                         loop_search.ken_main_kansu(keyword);
-                        if (line_count <= index + 1)
+                        if (lines.Length <= index + 1)
                         {
                             break;
                         }
@@ -280,11 +284,11 @@ namespace nich_down
             {
                 this._Form1.Invoke(new del_without_argument(this._Form1.win_exit));
             }
-            // checkBox43 re-enters kensaku_sub from the start as a nested call, so the settings
-            // and the keyword file are read afresh.
+            // checkBox43 starts kensaku_sub again from the top, without nesting a call, so the
+            // settings and the keyword file are read afresh.
             if (this._Form1.checkBox43.Checked)
             {
-                this.kensaku_sub();
+                goto restart;
             }
         }
 

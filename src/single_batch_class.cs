@@ -46,13 +46,13 @@ namespace nich_down
         //スレッドで走るメソッドを実装するクラス
         public void single_thread_main()
         {
-            // f1 is a separate Form1 used as a holder for stop_flag, proxy_lists and end_flag.
-            // Every stop check and loop condition below reads this object, not _Form1.
-            Form1 f1 = new Form1();
+            // f1 is the running form, the holder for stop_flag, proxy_lists and end_flag, which
+            // every Form1 shares. Every stop check and loop condition below reads it.
+            Form1 f1 = _Form1;
 
             f1.stop_flag = "start";
 
-            Form1 f2 = new Form1();
+            Form1 f2 = _Form1;
 
             f2.end_flag = "start";
             string url;
@@ -115,8 +115,9 @@ namespace nich_down
             if (Regex.IsMatch(_Form1.TextBox3.Text, @"\D", RegexOptions.IgnoreCase))
             {
                 // \D matches any non-digit, so text such as "1.5" or "-3" fails and sets
-                // stop_flag. An empty box contains no non-digit and passes these checks, which is
-                // why the int.Parse test further down can still fail.
+                // stop_flag. An empty box contains no non-digit and passes these checks (the pause
+                // in TextBox8 must also parse), which is why the int.Parse test further down can
+                // still fail.
                 _Form1.Invoke((Delegate)(new del_mes(this._Form1.mes1_kansu)), "ウエイトが不正です。数字以外の文字列が入っています。。", 2);
                 f1.stop_flag = "stop";
             }
@@ -127,7 +128,7 @@ namespace nich_down
                 f1.stop_flag = "stop";
             }
 
-            if (System.Text.RegularExpressions.Regex.IsMatch(_Form1.TextBox8.Text, @"\D", RegexOptions.IgnoreCase))
+            if (System.Text.RegularExpressions.Regex.IsMatch(_Form1.TextBox8.Text, @"\D", RegexOptions.IgnoreCase) || !int.TryParse(_Form1.TextBox8.Text, out _))
             {
                 _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "停止時間が不正です。数字以外の文字列が入っています。", 2);
                 f1.stop_flag = "stop";
@@ -230,7 +231,7 @@ namespace nich_down
 
             }
 
-            if (_Form1.RadioButton12.Checked)
+            if (_Form1.RadioButton12.Checked && f1.stop_flag != "stop")
             {
 
                 single_main_class f_new = new single_main_class(_Form1);
@@ -349,8 +350,7 @@ namespace nich_down
                         }
 
                         // If lines999 is null, num2 stays 0. The inner loop then fails to index,
-                        // reports the error, visits url as it was last set, and breaks because 0
-                        // <= 0 + 1.
+                        // reports the error and breaks without a visit.
                         try
                         {
                             num2 = lines999.Length;
@@ -379,6 +379,7 @@ namespace nich_down
                             catch (Exception e)
                             {
                                 _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), e.Message, 2);
+                                break;
                             }
 
                             single_main_class f_new = new single_main_class(_Form1);
@@ -498,13 +499,20 @@ namespace nich_down
 
         /// <summary>
         /// Appends uketori2 as one Shift_JIS line to the path uketori1, creating the file if it
-        /// does not exist.
+        /// does not exist. A failure is reported, not thrown.
         /// </summary>
         private void txt_write(string uketori1, string uketori2)
         {
-            StreamWriter swRrenameFile = new StreamWriter(uketori1, true, Encoding.GetEncoding("shift_jis"));
-            swRrenameFile.WriteLine(uketori2);
-            swRrenameFile.Close();
+            try
+            {
+                using StreamWriter swRrenameFile = new StreamWriter(uketori1, true, Encoding.GetEncoding("shift_jis"));
+                swRrenameFile.WriteLine(uketori2);
+                swRrenameFile.Close();
+            }
+            catch (Exception e)
+            {
+                _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), e.Message, 2);
+            }
         }
     }
 }

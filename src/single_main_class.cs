@@ -39,9 +39,9 @@ namespace nich_down
 
         public void main_th(string url)
         {
-            // f1 holds site_type and stop_flag for this one call. The stop checks below read this
-            // object.
-            Form1 f1 = new Form1();
+            // f1 is the running form, which holds site_type and stop_flag. The stop checks below
+            // read it.
+            Form1 f1 = _Form1;
 
             // Only a trailing "l50" is removed here.
             url = System.Text.RegularExpressions.Regex.Replace(url, @"l50$", "");
@@ -63,9 +63,8 @@ namespace nich_down
             }
 
             // For 5ch.net with checkBox32 on, the address goes to selenium.com_post first, and
-            // with checkBox41 the whole of main_th then runs again for the same address until
-            // stop_flag is "stop". With checkBox40 on, the visit ends here for every 5ch.net
-            // address.
+            // with checkBox41 the comment is posted again and again until stop_flag is "stop".
+            // With checkBox40 on, the visit ends here for every 5ch.net address.
             if (Regex.IsMatch(url, @"5ch.net", RegexOptions.IgnoreCase))
             {
                 if (_Form1.checkBox32.Checked)
@@ -74,10 +73,10 @@ namespace nich_down
 
                     selenium_obj.com_post(url);
 
-                    if (_Form1.checkBox41.Checked && f1.stop_flag != "stop")
+                    while (_Form1.checkBox41.Checked && f1.stop_flag != "stop")
                     {
 
-                        main_th(url);
+                        selenium_obj.com_post(url);
                     }
                 }
 
@@ -174,7 +173,7 @@ namespace nich_down
             string file_num = null;
 
 
-            file_num = Regex.Replace(url, @"http:\/\/[\-_.0-9a-zA-Z]+(5ch.net|open2ch.net|bbspink.com|2ch.sc)\/", "");
+            file_num = Regex.Replace(url, @"https?:\/\/[\-_.0-9a-zA-Z]+(5ch.net|open2ch.net|bbspink.com|2ch.sc)\/", "");
 
             file_num = Regex.Replace(file_num, @"l50", "");
 

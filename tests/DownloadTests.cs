@@ -48,6 +48,31 @@ namespace nich_down.Tests
         }
 
         [Fact]
+        public void Https_thread_gives_its_number_to_th_id()
+        {
+            string th = "https://egg.5ch.net/test/read.cgi/pic/1000000009/";
+            Page(th, Thread("番号スレ", "http://img.example.com/n.jpg"));
+            Serve("http://img.example.com/n.jpg", Jpeg(9));
+            form.RadioButton7.Checked = true;
+            form.TextBox9.Text = "%th_id%_%def%";
+            RunThread(th);
+            Assert.True(File.Exists(Path.Combine(Work, "1000000009_n.jpg")));
+        }
+
+        [Theory]
+        [InlineData("http://example.com/test/read.cgi/pic/1000000007/", "60000", false)]
+        [InlineData("http://egg.5ch.net/test/read.cgi/pic/1000000007/", "", true)]
+        public void Thread_run_with_a_failed_check_visits_nothing(string url, string pause, bool repeat)
+        {
+            form.TextBox8.Text = pause;
+            form.CheckBox3.Checked = repeat;
+            using (new System.Threading.Timer(_ => form.stop_flag = "stop", null, 5000, -1))
+                RunThread(url);
+            Assert.Contains("終わりました。", Log);
+            Assert.DoesNotContain(url, Log);
+        }
+
+        [Fact]
         public void Page_that_cannot_be_fetched_is_reported_and_nothing_is_saved()
         {
             RunThread("http://egg.5ch.net/test/read.cgi/pic/1999999999/");
@@ -71,6 +96,18 @@ namespace nich_down.Tests
             foreach (var f in new[] { "c.jpg", "d.jpg", "1000000011.html", "1000000012.html" })
                 Assert.True(File.Exists(Path.Combine(Work, f)), f);
             Assert.Contains("スレB", File.ReadAllText(Path.Combine(Work, "1000000012.html"), Sjis));
+        }
+
+        [Fact]
+        public void Board_batch_without_url_txt_walks_no_board_and_repeats_until_stopped()
+        {
+            form.RadioButton13.Checked = form.CheckBox3.Checked = true;
+            form.TextBox8.Text = "100";
+            form.TextBox1.Text = "http://egg.5ch.net/brd/";
+            using (new System.Threading.Timer(_ => form.stop_flag = "stop", null, 3000, -1))
+                new batch_ita_class(form).ita_main_sub();
+            Assert.Contains("終了しました", Log);
+            Assert.DoesNotContain("subback.html", Log);
         }
 
         [Fact]

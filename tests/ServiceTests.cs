@@ -27,6 +27,14 @@ namespace nich_down.Tests
         }
 
         [Fact]
+        public void Keyword_batch_without_its_file_ends_normally()
+        {
+            form.RadioButton21.Checked = form.RadioButton13.Checked = true;
+            new batch_kensaku_class(form).kensaku_sub();
+            Assert.Contains("終了しました", Log);
+        }
+
+        [Fact]
         public void Archiving_submits_the_thread_to_both_services_and_logs_it()
         {
             string th = "http://egg.5ch.net/test/read.cgi/pic/1000000201/";
