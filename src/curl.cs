@@ -30,7 +30,8 @@ namespace nich_down
                 start_info.UseShellExecute = false;
                 start_info.CreateNoWindow = true;
                 // Blocks the calling thread until curl exits; the exit code is not read.
-                Process.Start(start_info).WaitForExit();
+                using Process curl_process = Process.Start(start_info);
+                curl_process.WaitForExit();
             }
             catch (Exception exception)
             {

@@ -80,8 +80,8 @@ namespace nich_down
         /// </summary>
         public void down_kansu(string img_st, string ita_url, string ita_url_all, string ita_name, string suretai, string th_id)
         {
-            Form1 _Form1a = new Form1();
-             Form1 t = new Form1();
+            Form1 _Form1a = _Form1;
+             Form1 t = _Form1;
             string path = @"./";
             // The save root is concatenated directly with file and folder names, so TextBox17
             // needs its trailing separator, e.g. "D:/img/" + "a.jpg" gives "D:/img/a.jpg".
@@ -500,9 +500,9 @@ namespace nich_down
             {
                 if (File.Exists(filepath))
                 {
-                    // String.Replace changes every occurrence of the extension text in the path,
-                    // e.g. "D:/img/a.jpg" becomes "D:/img/a_xxxxxxxx.xxx.jpg".
-                    filepath = filepath.Replace(img_exta, "_" + Path.GetRandomFileName() + img_exta);
+                    // Only the file name changes, e.g. "D:/img/a.jpg" becomes
+                    // "D:/img/a_xxxxxxxx.xxx.jpg".
+                    filepath = Path.Combine(Path.GetDirectoryName(filepath), Path.GetFileName(filepath).Replace(img_exta, "_" + Path.GetRandomFileName() + img_exta));
                 }
             }
             #endregion
@@ -729,11 +729,11 @@ namespace nich_down
 
             ///空フォルダ削除
             #region 空フォルダ削除
-            if (_Form1.CheckBox12.Checked)
+            if (_Form1.CheckBox12.Checked && _Form1.CheckBox4.Checked && _Form1.RadioButton7.Checked)
             {
 
-                // Checks root plus the shared folder name; with an empty name this is the save
-                // root itself.
+                // Checks root plus the folder name, which only folder sorting (CheckBox4 with
+                // RadioButton7) sets, so the save root itself is never removed.
                 if (Directory.Exists(path + cus_folder_name))
                 {
                     string filecall;
@@ -792,7 +792,7 @@ namespace nich_down
                         // 7-Zip command "a" adds the file to the archive, creating it if needed;
                         // -mx0 stores it without compression.
                         pr1.Arguments = "a -mx0 \"" + path + cus_folder_name + ".zip\" \"" + filepath + "\"";
-                        Process p1 = Process.Start(pr1);
+                        using Process p1 = Process.Start(pr1);
                         // Blocks until 7za finishes so the deletion step below runs on a closed
                         // archive.
                         p1.WaitForExit();
@@ -883,7 +883,7 @@ namespace nich_down
                 if (File.Exists("dup_hash.mdb"))
                 {
                     // Jet reads the .mdb from the working directory.
-                    OleDbConnection con3 = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=dup_hash.mdb");
+                    using OleDbConnection con3 = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=dup_hash.mdb");
                     OleDbCommand cmd31 = con3.CreateCommand();
                     // Jet OLE DB binds "?" placeholders by position, so the "@hash" name is
                     // ignored and only the order of AddWithValue calls matters.
@@ -900,7 +900,7 @@ namespace nich_down
                     if (string.IsNullOrEmpty(call3))
                     {
 
-                        OleDbConnection con4 = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=dup_hash.mdb");
+                        using OleDbConnection con4 = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=dup_hash.mdb");
                         OleDbCommand cmd32 = con4.CreateCommand();
                         cmd32.CommandText = "INSERT into table1(hash) VALUES (?)";
                         cmd32.Parameters.AddWithValue("@hash", dd);
@@ -986,7 +986,7 @@ namespace nich_down
             try
             {
 
-                System.Diagnostics.Process p = Process.Start(pr4);
+                using System.Diagnostics.Process p = Process.Start(pr4);
                 // Waits so that later steps see the file after the tool has finished with it.
                 p.WaitForExit();
 

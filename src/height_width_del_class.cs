@@ -27,11 +27,8 @@ namespace nich_down
             string out_string;
             int w_file = 0;
             int h_file = 0;
-            // If a limit fails to parse or the file cannot be decoded, the catch only logs the
-            // error. w_file and h_file then stay 0, and the limits keep whatever was already
-            // parsed. For example, a limit of 300 with an undecodable file gives 0 < 300, so the
-            // file is deleted. If the width box itself is not numeric, both limits stay 0 and
-            // nothing is deleted.
+            // If a limit fails to parse or the file cannot be decoded, the catch logs the error and
+            // nothing is deleted, since the size is unknown.
             try
             {
                 width_del = int.Parse(_Form1.textBox21.Text);
@@ -51,6 +48,7 @@ namespace nich_down
             catch(Exception ex)
             {
                 _Form1.Invoke(new del_mes(_Form1.mes1_kansu), ex.Message, 2);
+                return;
             }
 
             

@@ -66,13 +66,14 @@ namespace nich_down
                 kinshi = kinshi.Replace("<", "");
                 kinshi = kinshi.Replace(">", "");
                 kinshi = kinshi.Replace("/", "");
+                kinshi = kinshi.Replace("\\", "");
                 kinshi = kinshi.Replace(":", "");
                 kinshi = kinshi.Replace("*", "");
                 kinshi = kinshi.Replace("\"", "");
-                // Every CR LF pair is removed first. The regex then strips any lone CR or LF left
-                // at the end, but lone ones inside the text remain.
+                // Every CR LF pair is removed first. The regex then strips any lone CR or LF left,
+                // wherever it stands.
                 kinshi = kinshi.Replace(System.Environment.NewLine, "");
-                kinshi = Regex.Replace(kinshi, "[\r\n]+$", "");
+                kinshi = Regex.Replace(kinshi, "[\r\n]+", "");
 
                 // watashi is replaced only after every step succeeds, so on an exception the
                 // caller's own value is returned.

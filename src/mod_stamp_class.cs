@@ -52,7 +52,8 @@ namespace nich_down
                     metch = metch.NextMatch();
 
                 }
-                // aaaa stays default(DateTime) when no Last-Modified line was found.
+                // aaaa stays default(DateTime), and the times are left alone, when no Last-Modified
+                // line was found.
                 DateTime aaaa = default(DateTime);
                 if (!string.IsNullOrEmpty(tststst))
                 {
@@ -64,7 +65,7 @@ namespace nich_down
                 // 新日時がとりだせたら、自分のパソコンに保存され
                 // たファイルの最終更新日時を相手サーバー保存ファ
                 // イルの最終更新日時に合わせる
-                if (Microsoft.VisualBasic.Information.IsDate(aaaa)
+                if (aaaa != default(DateTime)
                                     && File.Exists(uketori2))
                 {
                     Directory.SetLastWriteTime(uketori2, aaaa);

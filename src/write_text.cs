@@ -22,7 +22,7 @@ namespace nich_down
         {
             try
             {
-                StreamWriter sw = new StreamWriter(path, true, Encoding.GetEncoding("shift_jis"));
+                using StreamWriter sw = new StreamWriter(path, true, Encoding.GetEncoding("shift_jis"));
                 sw.WriteLine(line);
                 sw.Close();
             }

@@ -59,6 +59,27 @@ namespace nich_down.Tests
             Assert.True(File.Exists(Path.Combine(Work, "1000000009_n.jpg")));
         }
 
+        [Fact]
+        public void File_names_lose_backslashes_and_line_breaks()
+        {
+            Assert.Equal("abcd", new kinshi_class(form).kinshi_kansu("a\\b\nc\rd", ""));
+        }
+
+        [Fact]
+        public void Empty_folder_delete_keeps_the_save_folder_when_folders_are_not_sorted()
+        {
+            string th = "http://egg.5ch.net/test/read.cgi/pic/1000000010/";
+            Page(th, Thread("空スレ", "http://img.example.com/missing.jpg"));
+            string save = Path.Combine(Work, "save") + "/";
+            Directory.CreateDirectory(save);
+            form.TextBox17.Text = save;
+            form.CheckBox12.Checked = form.RadioButton67.Checked = true;
+            form.checkBox44.Checked = false;
+            new down_class(form).cus_folder_name = null; // as at the program's start
+            RunThread(th);
+            Assert.True(Directory.Exists(save));
+        }
+
         [Theory]
         [InlineData("http://example.com/test/read.cgi/pic/1000000007/", "60000", false)]
         [InlineData("http://egg.5ch.net/test/read.cgi/pic/1000000007/", "", true)]

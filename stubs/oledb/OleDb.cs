@@ -10,7 +10,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-    public class OleDbConnection
+    public class OleDbConnection : IDisposable
     {
         internal readonly SqliteConnection connection;
 
@@ -33,6 +33,11 @@ namespace System.Data.OleDb
         public void Close()
         {
             connection.Close();
+        }
+
+        public void Dispose()
+        {
+            connection.Dispose();
         }
     }
 
