@@ -21,9 +21,8 @@ namespace nich_down
         }
         public void ken_main_kansu(string keyword)
         {
-            // f1 is a new Form1, separate from _Form1, and stop_flag and site_type are read and
-            // written through this instance.
-            Form1 f1 = new Form1();
+            // f1 is the running form, and stop_flag and site_type are read and written through it.
+            Form1 f1 = _Form1;
             int start = 0;
             // The start offset defaults to 0. If the box is checked but the text is not numeric,
             // the error is logged and 0 is kept.
@@ -105,7 +104,7 @@ namespace nich_down
 
                 // Matches read.cgi thread URLs on the listed hosts; the dots in the host names are
                 // unescaped.
-                string reg = "(https?://[-_.0-9a-zA-Z]+(2ch.net|5ch.net|bbspink.com|open2ch.net|2ch.sc)/test/read.cgi/[\\/-_.0-9a-zA-Z]+)";
+                string reg = "(https?://[-_.0-9a-zA-Z]+(2ch.net|5ch.net|bbspink.com|open2ch.net|2ch.sc)/test/read.cgi/[\\/\\-_.0-9a-zA-Z]+)";
 
                 reg_chu_Array_class reg_chu_array_class1 = new reg_chu_Array_class(_Form1);
                 dynlist = reg_chu_array_class1.reg_chu_kan_Array(tittle, reg, dynlist, 6);
@@ -195,8 +194,8 @@ namespace nich_down
                 if (_Form1.RadioButton28.Checked || _Form1.RadioButton3.Checked) { start += 20; }
                 if (_Form1.RadioButton23.Checked) { start += 10; }
                 // && binds tighter than ||. So the ff2ch and dig searches always stop after one
-                // page. The Google search stops only when a page yields four or more links.
-                if (_Form1.RadioButton11.Checked || _Form1.RadioButton22.Checked || _Form1.RadioButton23.Checked && dynlist.Count >= 4)
+                // page. The Google search stops once a page yields fewer than four links.
+                if (_Form1.RadioButton11.Checked || _Form1.RadioButton22.Checked || _Form1.RadioButton23.Checked && dynlist.Count < 4)
                 {
                     break;
                 }

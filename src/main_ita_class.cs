@@ -4,8 +4,8 @@
  * through selenium, calls gyotaku_sub, fetches the page, filters by NG words, saves the HTML,
  * hands every URL found to down_class.down_kansu, handles YouTube links and waits before the next
  * thread. All options are read from the controls of the Form1 passed to the constructor, and all
- * progress goes back to it through Invoke calls on mes1_kansu, prog and prog2. The stop_flag of a
- * separately created Form1 is polled between steps. The site type, chosen once from the board URL,
+ * progress goes back to it through Invoke calls on mes1_kansu, prog and prog2. The form's stop_flag
+ * is polled between steps. The site type, chosen once from the board URL,
  * steers the link regex, the read.cgi rewrite and which wait setting applies.
  */
 using System;
@@ -46,12 +46,12 @@ namespace nich_down
         public void main_loop(string ita_url)
         {
 
-            // fm is a new Form1, not _Form1. Its stop_flag is what the loops below poll, and its
+            // fm is the running form. Its stop_flag is what the loops below poll, and its
             // site_type holds the board's kind for this call.
-            Form1 fm = new Form1();
+            Form1 fm = _Form1;
 
 
-            Form1 read_ini = new Form1();
+            Form1 read_ini = _Form1;
             string hozon_dir = "./";
             // Save paths below are built by plain concatenation, so this folder text needs a
             // trailing separator: 'C:\dl\' plus '123.html' lands inside the folder.
@@ -162,8 +162,8 @@ namespace nich_down
                 {
                     urllist = (string)bu;
                     // Thread limit: the check runs before kaisu is incremented. A limit of 10
-                    // therefore processes threads 1 to 9 and returns when the tenth comes up. An
-                    // unparsable value keeps 10, and 0 or a negative value never matches.
+                    // therefore processes threads 1 to 10 and returns when the eleventh comes up.
+                    // An unparsable value keeps 10, and a negative value never matches.
                     if (_Form1.CheckBox22.Checked)
                     {
                         int stopkazu = 10;
@@ -182,7 +182,7 @@ namespace nich_down
                             );
 
                         }
-                        if (stopkazu == kaisu)
+                        if (stopkazu == kaisu - 1)
                         {
                             
                             _Form1.Invoke(
@@ -322,7 +322,7 @@ namespace nich_down
 
 
                         if (
-                                            Regex.IsMatch(th_title, ng_word, RegexOptions.IgnoreCase)
+                                            !string.IsNullOrEmpty(ng_word) && Regex.IsMatch(th_title, ng_word, RegexOptions.IgnoreCase)
                                         )
                         {
                             _Form1.Invoke(

@@ -11,7 +11,8 @@ holds the query wins over the bare path), with the file's modification time as L
 The services that are not files:
 - search on find.2ch.sc, find.5ch.net, ff2ch.syoboi.jp, dig.2ch.net, www.google.co.jp (STR, q or
   keywords; Google's site:HOST narrows the hosts): a page linking every stored read.cgi thread
-  page whose text holds the keyword, with the thread's title as the link text;
+  page whose text holds the keyword, with the thread's title as the link text, the page from
+  start or OFFSET holding num or COUNT links (10 with start alone, else all);
 - archive.is: the front page carries a fresh submitid; POST /submit/ with it records the url;
 - web.archive.org: /save/<url> records the url;
 - POST to a board's bbs.cgi records the posted fields.
@@ -162,7 +163,9 @@ class Handler(BaseHTTPRequestHandler):
                 if all(w in text for w in words):
                     title = re.search(r'<title>(.*?)</title>', text)
                     links.append(('http://' + os.path.dirname(rel).replace(os.sep, '/') + '/', title.group(1) if title else 'スレ'))
-        page = ''.join('<a href="%s">%s</a><br>\n' % l for l in sorted(links))
+        first = int((query.get('start') or query.get('OFFSET') or ['0'])[0])
+        size = int((query.get('num') or query.get('COUNT') or ['10' if 'start' in query else '0'])[0]) or len(links)
+        page = ''.join('<a href="%s">%s</a><br>\n' % l for l in sorted(links)[first:first + size])
         self.send(200, ('<html><body>%s</body></html>' % page).encode())
 
 

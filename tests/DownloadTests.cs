@@ -111,6 +111,7 @@ namespace nich_down.Tests
             Serve("http://img.brd.test/c.jpg", Jpeg(3));
             Serve("http://img.brd.test/d.jpg", Jpeg(4));
             form.CheckBox17.Checked = true;
+            form.CheckBox8.Checked = true; // NG words on with no NGワード.txt: no thread is skipped
             form.TextBox1.Text = "http://egg.5ch.net/brd/";
             new batch_ita_class(form).ita_main_sub();
             Assert.Contains("取得スレ数：2", Log);

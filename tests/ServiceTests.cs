@@ -27,6 +27,18 @@ namespace nich_down.Tests
         }
 
         [Fact]
+        public void Google_search_goes_on_until_a_page_has_fewer_than_four_threads()
+        {
+            for (int i = 0; i < 4; i++)
+                Page("http://viper.2ch.sc/test/read.cgi/news/100000011" + i + "/", Thread("改頁スレ" + i));
+            form.RadioButton21.Checked = form.RadioButton23.Checked = form.RadioButton60.Checked = true;
+            form.TextBox15.Text = "改頁スレ";
+            new batch_kensaku_class(form).kensaku_sub();
+            Assert.Contains("start=10を取得します。", Log);
+            Assert.DoesNotContain("start=20を取得します。", Log);
+        }
+
+        [Fact]
         public void Keyword_batch_without_its_file_ends_normally()
         {
             form.RadioButton21.Checked = form.RadioButton13.Checked = true;
