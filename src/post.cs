@@ -52,11 +52,11 @@ namespace nich_down
                 //言語
                 webRQ.Headers.Add("Accept-Language", "ja");
                 //webRQの値を使用して WebResponse を取得
-                System.IO.Stream s = webRQ.GetResponse().GetResponseStream();
+                using System.IO.Stream s = webRQ.GetResponse().GetResponseStream();
                 System.Text.Encoding enc = null;
                 enc = System.Text.Encoding.GetEncoding("utf-8");
                 //コンテンツ(html形式)を StreamReader で読み込む
-                System.IO.StreamReader sr = new System.IO.StreamReader(s, enc);
+                using System.IO.StreamReader sr = new System.IO.StreamReader(s, enc);
                 // The reply page is read to the end and written to the console; the capture itself
                 // is requested by the GET.
                 string resultHTML = sr.ReadToEnd();

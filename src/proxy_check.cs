@@ -30,7 +30,7 @@ namespace nich_down
                         new del_mes(_Form1.mes1_kansu), "プロクシをチェックします", 2
 
                     );
-            Form1 read_ini = new Form1();
+            Form1 read_ini = _Form1;
             read_ini.stop_flag = "start";
             read_ini.end_flag = "start";
             // CheckBox45 is forced on before any check runs.
@@ -97,6 +97,11 @@ namespace nich_down
 
                     }
                 }
+            }
+            // An unreadable proxy.txt was reported above and is left as it is.
+            if (arry == null)
+            {
+                return;
             }
             string proxy_loop = _Form1.TextBox36.Text;
             if (File.Exists("proxy.txt"))

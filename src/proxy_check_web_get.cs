@@ -36,13 +36,13 @@ namespace nich_down {
 
 
       //Web要求を作成
-      WebClient wc = new WebClient();
+      using WebClient wc = new WebClient();
       wc.Proxy = new WebProxy(st);
 
       try {
-        Stream st2 = wc.OpenRead(url);
+        using Stream st2 = wc.OpenRead(url);
 
-        StreamReader sr = new StreamReader(st2,Encoding.GetEncoding("utf-8"));
+        using StreamReader sr = new StreamReader(st2,Encoding.GetEncoding("utf-8"));
         sr.ReadToEnd();
         wc.Dispose();
         sr.Close();

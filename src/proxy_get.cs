@@ -29,7 +29,7 @@ namespace nich_down {
       _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { "プロクシを取得します", 2 });
 
       //Fom1.stop_flagを取得
-      Form1 Fom1 = new Form1();
+      Form1 Fom1 = _Form1;
       // Both flags are set to "start" before any work, so a "stop" left from an earlier run does
       // not end the loops below at once.
       Fom1.stop_flag = "start";
@@ -87,6 +87,7 @@ namespace nich_down {
               sArray = File.ReadAllLines(@"proxy.txt", sjisEnc);
             } catch (Exception e) {
               _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { e.Message, 2 });
+              continue;
             }
             bool tsu = true;
             foreach (string ip in sArray) {

@@ -3,7 +3,7 @@
  * settings from the form: the admin URL, the Basic authentication ID and password, and the connect
  * button's XPath. It puts the credentials into the URL, loads it, then twice clicks the button and
  * accepts the alert. After each step it waits for the page body. Any failure is reported and the
- * browser is closed; when checkBox36 is ticked, every chromedriver process is killed afterward.
+ * browser and its driver are quit; when checkBox36 is ticked, every chromedriver process is killed afterward.
  */
 using System;
 using System.IO;
@@ -26,14 +26,14 @@ namespace nich_down {
     }
 
     private void quite_sub(IWebDriver chrome) {
-      try { chrome.Close(); } catch (Exception e) {
+      try { chrome.Quit(); } catch (Exception e) {
         _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { e.Message, 2 });
       }
     }
 
     public void ip_change() {
       //Fom1.stop_flagを取得
-      Form1 Fom1 = new Form1();
+      Form1 Fom1 = _Form1;
       if (Fom1.stop_flag == "stop") { return; }
       _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { "IPアドレスを切り替えます。", 2 });
       // Empty settings are reported but do not stop the run; the attempt goes ahead and any error
@@ -130,7 +130,7 @@ namespace nich_down {
     /// </summary>
     public void com_post(string url) {
       //Fom1.stop_flagを取得
-      Form1 Fom1 = new Form1();
+      Form1 Fom1 = _Form1;
       if (Fom1.stop_flag == "stop") { return; }
       string comment = "";
       Random rnd = new Random();
@@ -188,7 +188,7 @@ namespace nich_down {
       int kazu = 0;
       while (true) {
         //Fom1.stop_flagを取得
-        Form1 Fom1 = new Form1();
+        Form1 Fom1 = _Form1;
         // On stop the whole browser is quit and the method returns normally, so ip_change moves on
         // to its next step.
         if (Fom1.stop_flag == "stop") {

@@ -156,6 +156,7 @@ namespace nich_down
                 if (wex.Status == WebExceptionStatus.ProtocolError)
                 {
                     watashi = ((HttpWebResponse)wex.Response).StatusCode.ToString();
+                    wex.Response.Close();
                 }
                 else
                 {
