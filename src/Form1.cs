@@ -191,7 +191,8 @@ namespace nich_down
             }
             catch (Exception ex)
             {
-                mes1_kansu(ex.Message, 2);
+                // ログ欄に書けないのでコンソールに出す
+                Console.WriteLine(ex.Message);
             }
         }
 
@@ -399,6 +400,7 @@ namespace nich_down
             catch (Exception ex)
             {
                 mes1_kansu(ex.Message, 2);
+                watashi = new string[0];
             }
             return watashi;
         }
@@ -711,6 +713,7 @@ namespace nich_down
 
                     pa = config.GetValues("検索で途中のページ数で終了する");
                     int kaishi_page_search = int.Parse(pa[0].ToString());
+                    CheckBox11.Checked = kaishi_page_search == 1;
 
                     pa = config.GetValues("検索終了ページ数");
                     TextBox27.Text = pa[0].ToString();
@@ -956,7 +959,10 @@ namespace nich_down
                     settings.Settings["バッチダウン"].Value = chk.ToString();
                     
                     chk = 0;
-
+                    if (CheckBox11.Checked)
+                    {
+                        chk = 1;
+                    }
                     settings.Settings["検索で途中のページ数で終了する"].Value = chk.ToString();
 
                     settings.Settings["検索終了ページ数"].Value = TextBox27.Text;
@@ -1367,7 +1373,7 @@ namespace nich_down
         private void Label17_DragDrop(object sender, DragEventArgs e)
         {
             // ドラッグアンドドロップの結果を処理
-            string d_and_d = e.Data.GetData(DataFormats.Text).ToString();
+            string d_and_d = Convert.ToString(e.Data.GetData(DataFormats.Text));
             id_enter(d_and_d);
         }
 
