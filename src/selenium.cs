@@ -3,7 +3,8 @@
  * settings from the form: the admin URL, the Basic authentication ID and password, and the connect
  * button's XPath. It puts the credentials into the URL, loads it, then twice clicks the button and
  * accepts the alert. After each step it waits for the page body. Any failure is reported and the
- * browser and its driver are quit; when checkBox36 is ticked, every chromedriver process is killed afterward.
+ * browser and its driver are quit; when checkBox36 is ticked, every chromedriver process is killed
+ * afterward.
  */
 using System;
 using System.IO;

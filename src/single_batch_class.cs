@@ -503,16 +503,8 @@ namespace nich_down
         /// </summary>
         private void txt_write(string uketori1, string uketori2)
         {
-            try
-            {
-                using StreamWriter swRrenameFile = new StreamWriter(uketori1, true, Encoding.GetEncoding("shift_jis"));
-                swRrenameFile.WriteLine(uketori2);
-                swRrenameFile.Close();
-            }
-            catch (Exception e)
-            {
-                _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), e.Message, 2);
-            }
+            write_text writer = new write_text(_Form1);
+            writer.write_text_sub(uketori1, uketori2);
         }
     }
 }
