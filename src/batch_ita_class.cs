@@ -44,12 +44,9 @@ namespace nich_down
         {
         // checkBox43 starts the pass again from here.
         restart:
-            // stop_form and end_form are the running form, whose flags every Form1 shares;
             // stop_flag starts as "start" and only the checks below or 終了 change it.
-            Form1 stop_form = this._Form1;
-            stop_form.stop_flag = "start";
-            Form1 end_form = this._Form1;
-            end_form.end_flag = "start";
+            this._Form1.stop_flag = "start";
+            this._Form1.end_flag = "start";
             // The file listing happens only when both checkBox32 and radioButton142 are checked.
             if (this._Form1.checkBox32.Checked && this._Form1.radioButton142.Checked)
             {
@@ -70,14 +67,14 @@ namespace nich_down
             {
                 this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "板をバッチ処理します。", 2 });
             }
-            // Proxy lines are read as Shift_JIS into stop_form.proxy_lists; a read error is
+            // Proxy lines are read as Shift_JIS into this._Form1.proxy_lists; a read error is
             // reported and the list is not assigned here.
             if (this._Form1.CheckBox45.Checked && File.Exists("./proxy.txt"))
             {
                 try
                 {
                     Encoding encoding = Encoding.GetEncoding("shift_jis");
-                    stop_form.proxy_lists = File.ReadAllLines("proxy.txt", encoding);
+                    this._Form1.proxy_lists = File.ReadAllLines("proxy.txt", encoding);
                 }
                 catch (Exception proxy_exception)
                 {
@@ -90,22 +87,22 @@ namespace nich_down
             if (Regex.IsMatch(this._Form1.TextBox3.Text, @"\D", RegexOptions.IgnoreCase))
             {
                 this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "ウエイトが不正です。数字以外の文字列が入っています。。", 2 });
-                stop_form.stop_flag = "stop";
+                this._Form1.stop_flag = "stop";
             }
             if (Regex.IsMatch(this._Form1.TextBox10.Text, @"\D", RegexOptions.IgnoreCase))
             {
                 this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "タイムアウトが不正です。数字以外の文字列が入っています。", 2 });
-                stop_form.stop_flag = "stop";
+                this._Form1.stop_flag = "stop";
             }
             if (Regex.IsMatch(this._Form1.TextBox8.Text, @"\D", RegexOptions.IgnoreCase) || !int.TryParse(this._Form1.TextBox8.Text, out _))
             {
                 this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "停止時間が不正です。数字以外の文字列が入っています。", 2 });
-                stop_form.stop_flag = "stop";
+                this._Form1.stop_flag = "stop";
             }
             if (this._Form1.RadioButton12.Checked && !Regex.IsMatch(this._Form1.TextBox1.Text, @"https?://.*(open2ch.net|5ch.net|bbspink.com|2ch.sc)/.*", RegexOptions.IgnoreCase))
             {
                 this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "URLが不正です。URLを見直してください。", 1 });
-                stop_form.stop_flag = "stop";
+                this._Form1.stop_flag = "stop";
             }
             string url = null;
             url = "";
@@ -207,7 +204,7 @@ namespace nich_down
                     }
                     index++;
                 }
-                while (stop_form.stop_flag != "stop");
+                while (this._Form1.stop_flag != "stop");
             }
             // Forever mode over the list, entered after the one-pass batch has finished. Each
             // round re-reads url.txt, walks it with the same break rule over the lines it read
@@ -253,7 +250,7 @@ namespace nich_down
                         }
                         index++;
                     }
-                    while (stop_form.stop_flag != "stop");
+                    while (this._Form1.stop_flag != "stop");
                     this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "停止します", 2 });
                     this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { this._Form1.TextBox8.Text + "ミリ秒後に再開します。", 2 });
                     try
@@ -270,7 +267,7 @@ namespace nich_down
                     }
                     this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "再開します。", 2 });
                 }
-                while (stop_form.stop_flag != "stop");
+                while (this._Form1.stop_flag != "stop");
             }
             // Forever mode for a single URL: download, sleep TextBox8 milliseconds, repeat. The
             // stop test at the top means a failed check skips this stage entirely. With
@@ -280,7 +277,7 @@ namespace nich_down
             {
                 do
                 {
-                    if (stop_form.stop_flag == "stop")
+                    if (this._Form1.stop_flag == "stop")
                     {
                         break;
                     }
@@ -299,10 +296,10 @@ namespace nich_down
                     }
                     this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "再開します。", 2 });
                 }
-                while ((stop_form.stop_flag != "stop") && (stop_form.stop_flag != "stop"));
+                while (this._Form1.stop_flag != "stop");
             }
             this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "終了しました", 2 });
-            end_form.end_flag = "end";
+            this._Form1.end_flag = "end";
             // CheckBox48 ends the session through _Form1.win_exit on the form's thread.
             if (this._Form1.CheckBox48.Checked)
             {

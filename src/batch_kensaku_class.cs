@@ -31,10 +31,8 @@ namespace nich_down
         {
         // checkBox43 starts the run again from here.
         restart:
-            Form1 stop_form = this._Form1;
-            stop_form.stop_flag = "start";
-            Form1 end_form = this._Form1;
-            end_form.end_flag = "start";
+            this._Form1.stop_flag = "start";
+            this._Form1.end_flag = "start";
             // Fills the shared batch_ita_class.com_lists, not a field of this class, with every
             // .txt file under textBox66, subfolders included.
             if (this._Form1.checkBox32.Checked && this._Form1.radioButton142.Checked)
@@ -61,7 +59,7 @@ namespace nich_down
                 try
                 {
                     Encoding encoding = Encoding.GetEncoding("shift_jis");
-                    stop_form.proxy_lists = File.ReadAllLines("proxy.txt", encoding);
+                    this._Form1.proxy_lists = File.ReadAllLines("proxy.txt", encoding);
                 }
                 catch (Exception proxy_exception)
                 {
@@ -73,17 +71,17 @@ namespace nich_down
             if (Regex.IsMatch(this._Form1.TextBox3.Text, @"\D", RegexOptions.IgnoreCase))
             {
                 this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "ウエイトが不正です。数字以外の文字列が入っています。。", 2 });
-                stop_form.stop_flag = "stop";
+                this._Form1.stop_flag = "stop";
             }
             if (Regex.IsMatch(this._Form1.TextBox10.Text, @"\D", RegexOptions.IgnoreCase))
             {
                 this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "タイムアウトが不正です。数字以外の文字列が入っています。", 2 });
-                stop_form.stop_flag = "stop";
+                this._Form1.stop_flag = "stop";
             }
             if (Regex.IsMatch(this._Form1.TextBox8.Text, @"\D", RegexOptions.IgnoreCase) || !int.TryParse(this._Form1.TextBox8.Text, out _))
             {
                 this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "停止時間が不正です。数字以外の文字列が入っています。", 2 });
-                stop_form.stop_flag = "stop";
+                this._Form1.stop_flag = "stop";
             }
             string keyword = null;
             keyword = this._Form1.TextBox15.Text;
@@ -187,7 +185,7 @@ namespace nich_down
                     }
                     index++;
                 }
-                while (stop_form.stop_flag != "stop");
+                while (this._Form1.stop_flag != "stop");
             }
             // Forever mode over the keyword file, entered after the one-pass batch. Each round
             // re-reads the file, searches the lines it read (none when it is missing), then pauses
@@ -230,7 +228,7 @@ namespace nich_down
                         }
                         index++;
                     }
-                    while (stop_form.stop_flag != "stop");
+                    while (this._Form1.stop_flag != "stop");
                     this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "停止します", 2 });
                     this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { this._Form1.TextBox8.Text + "ミリ秒後に再開します。", 2 });
                     try
@@ -247,7 +245,7 @@ namespace nich_down
                     }
                     this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "再開します。", 2 });
                 }
-                while (stop_form.stop_flag != "stop");
+                while (this._Form1.stop_flag != "stop");
             }
             // Forever mode for the typed keyword. The stop test comes first, so a failed check
             // skips it; otherwise it searches, pauses and repeats until stop_flag becomes "stop".
@@ -255,7 +253,7 @@ namespace nich_down
             {
                 do
                 {
-                    if (stop_form.stop_flag == "stop")
+                    if (this._Form1.stop_flag == "stop")
                     {
                         break;
                     }
@@ -275,10 +273,10 @@ namespace nich_down
                     this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "", 4 });
                     this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "再開します。", 2 });
                 }
-                while ((stop_form.stop_flag != "stop") && (stop_form.stop_flag != "stop"));
+                while (this._Form1.stop_flag != "stop");
             }
             this._Form1.Invoke(new del_mes(this._Form1.mes1_kansu), new object[] { "終了しました", 2 });
-            end_form.end_flag = "end";
+            this._Form1.end_flag = "end";
             // CheckBox48 ends the session through _Form1.win_exit on the form's thread.
             if (this._Form1.CheckBox48.Checked)
             {

@@ -80,8 +80,6 @@ namespace nich_down
         /// </summary>
         public void down_kansu(string img_st, string ita_url, string ita_url_all, string ita_name, string suretai, string th_id)
         {
-            Form1 _Form1a = _Form1;
-             Form1 t = _Form1;
             string path = @"./";
             // The save root is concatenated directly with file and folder names, so TextBox17
             // needs its trailing separator, e.g. "D:/img/" + "a.jpg" gives "D:/img/a.jpg".
@@ -281,7 +279,7 @@ namespace nich_down
 
 
             ///画像落とすのストップボタンなど処理のための中断
-            if (_Form1a.stop_flag == "stop")
+            if (_Form1.stop_flag == "stop")
             {
                 return;
             }
@@ -542,7 +540,7 @@ namespace nich_down
             }
 
             //ダウンロード中止ボタンがおされてないか　判定して機能停止
-            if (_Form1a.stop_flag == "stop")
+            if (_Form1.stop_flag == "stop")
             {
 
                 return;
@@ -655,7 +653,7 @@ namespace nich_down
             #endregion
 
             ///ダウンロード中止ボタンがおされてないか　判定して機能停止
-            if (_Form1a.stop_flag == "stop")
+            if (_Form1.stop_flag == "stop")
             {
 
                 return;
@@ -666,17 +664,17 @@ namespace nich_down
             {
                 if (File.Exists(filepath))
                 {
-                    // Host string for the user_name argument; "2ch.net" unless _Form1a.site_type
+                    // Host string for the user_name argument; "2ch.net" unless _Form1.site_type
                     // is "sc" or "open".
                     string site_h = "2ch.net";
 
-                    if (_Form1a.site_type == "sc")
+                    if (_Form1.site_type == "sc")
                     {
 
                         site_h = "2ch.sc";
                     }
 
-                    if (_Form1a.site_type == "open")
+                    if (_Form1.site_type == "open")
                     {
 
                         site_h = "open2ch.net";
@@ -719,7 +717,7 @@ namespace nich_down
 
 
             ///ダウンロード中止ボタンがおされてないか　判定して機能停止
-            if (_Form1a.stop_flag == "stop")
+            if (_Form1.stop_flag == "stop")
             {
 
                 return;

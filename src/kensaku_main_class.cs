@@ -21,8 +21,6 @@ namespace nich_down
         }
         public void ken_main_kansu(string keyword)
         {
-            // f1 is the running form, and stop_flag and site_type are read and written through it.
-            Form1 f1 = _Form1;
             int start = 0;
             // The start offset defaults to 0. If the box is checked but the text is not numeric,
             // the error is logged and 0 is kept.
@@ -39,7 +37,7 @@ namespace nich_down
 
             string start_Newname = null;
             start_Newname = start.ToString();
-            while (f1.stop_flag == "start")
+            while (_Form1.stop_flag == "start")
             {
                 // The default URL targets find.2ch.sc. Each later checked radio button overwrites
                 // it, so the last matching check wins. The keyword is inserted into the URL as
@@ -70,7 +68,7 @@ namespace nich_down
 
                 _Form1.Invoke(new del_mes(_Form1.mes1_kansu), start_Newname, 10);
 
-                if (f1.stop_flag == "stop")
+                if (_Form1.stop_flag == "stop")
                 {
                     break;
                 }
@@ -97,7 +95,7 @@ namespace nich_down
                 string threadNewname = "";
                 ArrayList dynlist = new ArrayList();
 
-                if (f1.stop_flag == "stop")
+                if (_Form1.stop_flag == "stop")
                 {
                     break;
                 }
@@ -114,7 +112,7 @@ namespace nich_down
 
                 _Form1.Invoke(new del_mes(_Form1.mes1_kansu), dynlistmes, 8);
 
-                if (f1.stop_flag == "stop")
+                if (_Form1.stop_flag == "stop")
                 {
                     break;
                 }
@@ -135,9 +133,9 @@ namespace nich_down
                     _Form1.Invoke(new del_mes(_Form1.mes1_kansu), start.ToString(), 3);
                     // site_type starts as "2ch" and is overridden by a host match. A URL matching
                     // both patterns ends as "sc" because that test runs last.
-                    f1.site_type = "2ch";
-                    if (Regex.IsMatch(threadNewname, ".*.open2ch.net.*", RegexOptions.IgnoreCase)) { f1.site_type = "open"; }
-                    if (Regex.IsMatch(threadNewname, ".*.2ch.sc.*", RegexOptions.IgnoreCase)) { f1.site_type = "sc"; }
+                    _Form1.site_type = "2ch";
+                    if (Regex.IsMatch(threadNewname, ".*.open2ch.net.*", RegexOptions.IgnoreCase)) { _Form1.site_type = "open"; }
+                    if (Regex.IsMatch(threadNewname, ".*.2ch.sc.*", RegexOptions.IgnoreCase)) { _Form1.site_type = "sc"; }
 
                     //---新サーバー移転対応。2ch.netを5ch.netにする。-------
                     if (_Form1.RadioButton11.Checked)
@@ -155,7 +153,7 @@ namespace nich_down
                     single_main_class1.main_th(threadNewname);
                     // This break leaves only the thread loop. The page-limit and offset steps
                     // still run, and then the while condition sees the stop.
-                    if (f1.stop_flag == "stop")
+                    if (_Form1.stop_flag == "stop")
                     {
                         break;
                     }

@@ -46,12 +46,8 @@ namespace nich_down
         public void main_loop(string ita_url)
         {
 
-            // fm is the running form. Its stop_flag is what the loops below poll, and its
-            // site_type holds the board's kind for this call.
-            Form1 fm = _Form1;
-
-
-            Form1 read_ini = _Form1;
+            // The form's stop_flag is what the loops below poll, and its site_type holds the
+            // board's kind for this call.
             string hozon_dir = "./";
             // Save paths below are built by plain concatenation, so this folder text needs a
             // trailing separator: 'C:\dl\' plus '123.html' lands inside the folder.
@@ -72,20 +68,20 @@ namespace nich_down
             // site_type is '2ch' by default, 'open' for open2ch and 'sc' for 2ch.sc. The unescaped
             // dots match any character, and the sc check runs second, so it wins if both patterns
             // match.
-            fm.site_type = "2ch";
+            _Form1.site_type = "2ch";
             if (Regex.IsMatch(ita_url, @".*.open2ch.net.*", RegexOptions.IgnoreCase))
             {
                 coding = "utf-8";
-                fm.site_type = "open";
+                _Form1.site_type = "open";
             }
 
             if (Regex.IsMatch(ita_url, @".*.2ch.sc.*", RegexOptions.IgnoreCase))
             {
-                fm.site_type = "sc";
+                _Form1.site_type = "sc";
             }
             // The body ends with an unconditional break, so each main_loop call walks the board
             // once. The while only decides whether the walk starts at all.
-            while (fm.stop_flag == "start")
+            while (_Form1.stop_flag == "start")
             {
                 string web_get1_kekka = "";
 
@@ -127,11 +123,11 @@ namespace nich_down
                 // Link pattern for a '2ch' board. open2ch and 2ch.sc list threads as '.../ID/l50'
                 // links, so they get patterns that capture up to '/l50'.
                 string kakikomi_suu_reg = "<a href=.([0-9]+.*)</a>";
-                if (fm.site_type == "open")
+                if (_Form1.site_type == "open")
                 {
                     kakikomi_suu_reg = @"<a href=.[\\/\\-_.a-zA-Z0-9]+/([0-9]+/)l50";
                 }
-                if (fm.site_type=="sc")
+                if (_Form1.site_type=="sc")
                 {
                     kakikomi_suu_reg= @"<a href=.([0-9]+)/l50";
                 }
@@ -203,16 +199,16 @@ namespace nich_down
 
 
                     th_url = ita_url + suutidai;
-                    if (fm.site_type == "2ch")
+                    if (_Form1.site_type == "2ch")
                     {
                         th_url = th_url.Replace("5ch.net/", "5ch.net/test/read.cgi/");
                         th_url = th_url.Replace("bbspink.com/", "bbspink.com/test/read.cgi/");
                     }
-                    if (fm.site_type == "open")
+                    if (_Form1.site_type == "open")
                     {
                         th_url = th_url.Replace("open2ch.net/", "open2ch.net/test/read.cgi/");
                     }
-                    if (fm.site_type == "sc")
+                    if (_Form1.site_type == "sc")
                     {
                         th_url = th_url.Replace("2ch.sc/", "2ch.sc/test/read.cgi/");
                     }
@@ -290,7 +286,7 @@ namespace nich_down
              
                     // A stop request ends the whole board: break leaves the thread foreach, and
                     // the break after that loop leaves the while.
-                    if (fm.stop_flag == "stop")
+                    if (_Form1.stop_flag == "stop")
                     {
                         break;
                     }
@@ -338,7 +334,7 @@ namespace nich_down
                             new del_mes(_Form1.mes1_kansu), th_title,6
                             );
 
-                    if (fm.stop_flag == "stop")
+                    if (_Form1.stop_flag == "stop")
                     {
                         break;
                     }
@@ -382,7 +378,7 @@ namespace nich_down
                             kaitiku = hozon_dir + folder_1 + ".html";
                             
                         }
-                        if (fm.stop_flag == "stop")
+                        if (_Form1.stop_flag == "stop")
                         {
                             break;
                         }
@@ -458,7 +454,7 @@ namespace nich_down
                             web_clinet2.web_cleint_down_kan(th_url, kaitiku);
                         }
                     }
-                    if (fm.stop_flag == "stop")
+                    if (_Form1.stop_flag == "stop")
                     {
                         break;
                     }
@@ -480,7 +476,7 @@ namespace nich_down
 
                         haketasu2_fin = @"https?://[\w/:%#\$&\?\(\)~\.=\+\-]+." + _Form1.textBox40.Text;
                     }
-                    if (fm.stop_flag == "stop")
+                    if (_Form1.stop_flag == "stop")
                     {
                         break;
                     }
@@ -565,7 +561,7 @@ namespace nich_down
 
                         // A break inside this loop leaves only the image loop; the thread loop
                         // ends at its next stop check.
-                        if (fm.stop_flag == "stop")
+                        if (_Form1.stop_flag == "stop")
                         {
                             break;
                         }
@@ -575,7 +571,7 @@ namespace nich_down
                         // Each URL goes to a new down_class together with the board URL, the
                         // subback URL, the board name, the thread title and the thread ID.
                         down1_sub.down_kansu(hoge2, url_and_d, ita_url_th, itamei, th_title, suutidai);
-                        if (fm.stop_flag == "stop")
+                        if (_Form1.stop_flag == "stop")
                         {
                             break;
                         }
@@ -626,7 +622,7 @@ namespace nich_down
                         foreach (string memo_bu in urllist_memo_sub)
                         {
                             urllist_memo = (string)memo_bu;
-                            if (fm.stop_flag == "stop")
+                            if (_Form1.stop_flag == "stop")
                             {
                                 break;
                             }
@@ -637,7 +633,7 @@ namespace nich_down
                                 youtube_get.youtube_get(urllist_memo);
                             
 
-                            if (fm.stop_flag == "stop")
+                            if (_Form1.stop_flag == "stop")
                             {
                                 break;
                             }
@@ -659,7 +655,7 @@ namespace nich_down
                     // which is set again for every thread.
                     if (
                                        _Form1.CheckBox13.Checked
-                                       && fm.site_type == "2ch"
+                                       && _Form1.site_type == "2ch"
                                        
                                    )
                     {
@@ -695,7 +691,7 @@ namespace nich_down
                     {
 
 
-                        if (fm.site_type == "open" || fm.site_type == "sc")
+                        if (_Form1.site_type == "open" || _Form1.site_type == "sc")
                         {
 
                             try
@@ -728,7 +724,7 @@ namespace nich_down
 
 
 
-                    if (fm.stop_flag == "stop")
+                    if (_Form1.stop_flag == "stop")
                     {
                         break;
                     }

@@ -30,9 +30,8 @@ namespace nich_down
                         new del_mes(_Form1.mes1_kansu), "プロクシをチェックします", 2
 
                     );
-            Form1 read_ini = _Form1;
-            read_ini.stop_flag = "start";
-            read_ini.end_flag = "start";
+            _Form1.stop_flag = "start";
+            _Form1.end_flag = "start";
             // CheckBox45 is forced on before any check runs.
             if (_Form1.CheckBox45.Checked == false)
             {
@@ -128,11 +127,11 @@ namespace nich_down
 
                 int ketasu = 0;
                 // ketasu counts lines from 1 and is sent after each check. A stop request on
-                // read_ini ends the loop before the next line.
+                // the form ends the loop before the next line.
                 foreach (string proxy in arry)
                 {
                     ketasu = ketasu + 1;
-                    if (read_ini.stop_flag == "stop")
+                    if (_Form1.stop_flag == "stop")
                     {
                         break;
                     }
@@ -157,7 +156,7 @@ namespace nich_down
                 
                 // end_flag is set to 'end' only when the loop finishes, not on the early returns
                 // above.
-                read_ini.end_flag = "end";
+                _Form1.end_flag = "end";
         }
     }
 }

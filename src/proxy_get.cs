@@ -28,12 +28,11 @@ namespace nich_down {
     public void proxy_get_sub() {
       _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { "プロクシを取得します", 2 });
 
-      //Fom1.stop_flagを取得
-      Form1 Fom1 = _Form1;
+      //_Form1.stop_flagを取得
       // Both flags are set to "start" before any work, so a "stop" left from an earlier run does
       // not end the loops below at once.
-      Fom1.stop_flag = "start";
-      Fom1.end_flag = "start";
+      _Form1.stop_flag = "start";
+      _Form1.end_flag = "start";
 
 
       // The file is created empty at the start because the duplicate checks below run only when
@@ -76,7 +75,7 @@ namespace nich_down {
         al = reg_chu_Array_class.reg_chu_kan_Array(st, regg, al,2);
         foreach (string h in al) {
           as2 = h.ToString();
-          if (Fom1.stop_flag == "stop") {
+          if (_Form1.stop_flag == "stop") {
             break;
           }
           //重複チェック
@@ -110,7 +109,7 @@ namespace nich_down {
         // Pages 1 to 5 are requested in turn. In this branch the stop flag is checked only between
         // pages, not between the addresses inside a page.
         for (int c = 1; c <= 5; c++) {
-          if (Fom1.stop_flag == "stop") {
+          if (_Form1.stop_flag == "stop") {
             break;
           }
           web_get_class wo = new web_get_class(_Form1);
@@ -153,7 +152,7 @@ namespace nich_down {
       }
 
       // end_flag becomes "end" only after every selected source has been processed or stopped.
-      Fom1.end_flag = "end";
+      _Form1.end_flag = "end";
       _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { "終了します。", 2 });
     }
     private delegate void del_mes(string mes_del, int select);

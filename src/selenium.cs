@@ -33,9 +33,8 @@ namespace nich_down {
     }
 
     public void ip_change() {
-      //Fom1.stop_flagを取得
-      Form1 Fom1 = _Form1;
-      if (Fom1.stop_flag == "stop") { return; }
+      //_Form1.stop_flagを取得
+      if (_Form1.stop_flag == "stop") { return; }
       _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { "IPアドレスを切り替えます。", 2 });
       // Empty settings are reported but do not stop the run; the attempt goes ahead and any error
       // that follows comes from the browser steps.
@@ -59,7 +58,7 @@ namespace nich_down {
 
       string aim_url = "";
       aim_url = adress.Replace("://", "://" + id + ":" + pass + "@");
-      if (Fom1.stop_flag == "stop") { return; }
+      if (_Form1.stop_flag == "stop") { return; }
       Console.WriteLine(adress);
       IWebDriver chrome = null;
       try {
@@ -130,9 +129,8 @@ namespace nich_down {
     /// the IP address.
     /// </summary>
     public void com_post(string url) {
-      //Fom1.stop_flagを取得
-      Form1 Fom1 = _Form1;
-      if (Fom1.stop_flag == "stop") { return; }
+      //_Form1.stop_flagを取得
+      if (_Form1.stop_flag == "stop") { return; }
       string comment = "";
       Random rnd = new Random();
       Encoding enc = Encoding.GetEncoding("shift_jis");
@@ -188,11 +186,10 @@ namespace nich_down {
     private void sleep_sub(IWebDriver chrome) {
       int kazu = 0;
       while (true) {
-        //Fom1.stop_flagを取得
-        Form1 Fom1 = _Form1;
+        //_Form1.stop_flagを取得
         // On stop the whole browser is quit and the method returns normally, so ip_change moves on
         // to its next step.
-        if (Fom1.stop_flag == "stop") {
+        if (_Form1.stop_flag == "stop") {
           try { chrome.Quit(); } catch (Exception e) {
             _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { e.Message, 2 });
           }

@@ -46,15 +46,11 @@ namespace nich_down
         //スレッドで走るメソッドを実装するクラス
         public void single_thread_main()
         {
-            // f1 is the running form, the holder for stop_flag, proxy_lists and end_flag, which
-            // every Form1 shares. Every stop check and loop condition below reads it.
-            Form1 f1 = _Form1;
+            // The form holds stop_flag, proxy_lists and end_flag, which every Form1 shares.
+            // Every stop check and loop condition below reads it.
+            _Form1.stop_flag = "start";
 
-            f1.stop_flag = "start";
-
-            Form1 f2 = _Form1;
-
-            f2.end_flag = "start";
+            _Form1.end_flag = "start";
             string url;
             string url2;
 
@@ -90,7 +86,7 @@ namespace nich_down
                 _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "スレッドをバッチ処理します。", 2);
             }
 
-            // Proxy lines are read as Shift_JIS into f1.proxy_lists, and only when proxy.txt
+            // Proxy lines are read as Shift_JIS into _Form1.proxy_lists, and only when proxy.txt
             // exists in the working directory.
             if (_Form1.CheckBox45.Checked)
             {
@@ -100,7 +96,7 @@ namespace nich_down
                     {
                         System.Text.Encoding enc2 = System.Text.Encoding.GetEncoding("shift_jis");
 
-                        f1.proxy_lists = File.ReadAllLines("proxy.txt", enc2);
+                        _Form1.proxy_lists = File.ReadAllLines("proxy.txt", enc2);
 
                     }
                     catch (Exception e1)
@@ -119,19 +115,19 @@ namespace nich_down
                 // in TextBox8 must also parse), which is why the int.Parse test further down can
                 // still fail.
                 _Form1.Invoke((Delegate)(new del_mes(this._Form1.mes1_kansu)), "ウエイトが不正です。数字以外の文字列が入っています。。", 2);
-                f1.stop_flag = "stop";
+                _Form1.stop_flag = "stop";
             }
 
             if (System.Text.RegularExpressions.Regex.IsMatch(_Form1.TextBox10.Text, @"\D", RegexOptions.IgnoreCase))
             {
                 _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "タイムアウトが不正です。数字以外の文字列が入っています。", 2);
-                f1.stop_flag = "stop";
+                _Form1.stop_flag = "stop";
             }
 
             if (System.Text.RegularExpressions.Regex.IsMatch(_Form1.TextBox8.Text, @"\D", RegexOptions.IgnoreCase) || !int.TryParse(_Form1.TextBox8.Text, out _))
             {
                 _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "停止時間が不正です。数字以外の文字列が入っています。", 2);
-                f1.stop_flag = "stop";
+                _Form1.stop_flag = "stop";
             }
 
 
@@ -143,7 +139,7 @@ namespace nich_down
                     RegexOptions.IgnoreCase) == false)
                 {
                     _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "URLが不正です。URLを見直してください。", 1);
-                    f1.stop_flag = "stop";
+                    _Form1.stop_flag = "stop";
                 }
             }
 
@@ -231,7 +227,7 @@ namespace nich_down
 
             }
 
-            if (_Form1.RadioButton12.Checked && f1.stop_flag != "stop")
+            if (_Form1.RadioButton12.Checked && _Form1.stop_flag != "stop")
             {
 
                 single_main_class f_new = new single_main_class(_Form1);
@@ -295,7 +291,7 @@ namespace nich_down
 
                         num1++;
 
-                    } while (f1.stop_flag != "stop");
+                    } while (_Form1.stop_flag != "stop");
                 }
 
             }
@@ -394,7 +390,7 @@ namespace nich_down
 
                             num1++;
 
-                        } while (f1.stop_flag != "stop");
+                        } while (_Form1.stop_flag != "stop");
 
 
                         _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "停止します", 2);
@@ -417,7 +413,7 @@ namespace nich_down
                                 "永久ループ機能(停止機能)のwaitに数字以外の文字列があると思われます。", 2);
                         }
 
-                    } while (f1.stop_flag != "stop");
+                    } while (_Form1.stop_flag != "stop");
                 }
             }
 
@@ -429,7 +425,7 @@ namespace nich_down
 
                 do
                 {
-                    if (f1.stop_flag == "stop")
+                    if (_Form1.stop_flag == "stop")
                     {
                         break;
                     }
@@ -457,7 +453,7 @@ namespace nich_down
                     _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "", 4);
                     _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "再開します。", 2);
 
-                } while (f1.stop_flag != "stop" && f1.stop_flag != "stop");
+                } while (_Form1.stop_flag != "stop");
             }
 
             // Queued addresses are taken in first-in, first-out order, one main_th call each.
@@ -484,7 +480,7 @@ namespace nich_down
             _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "終わりました。", 2);
 
             // end_flag is set only here, after every visit and the queue drain.
-            f1.end_flag = "end";
+            _Form1.end_flag = "end";
 
             // Closing comes last, after the completion message has been posted.
             if (_Form1.CheckBox48.Checked)

@@ -3,7 +3,7 @@
  * host, fetches the page, archives it through gyotaku and extracts the title. Threads whose title
  * matches the blocked-word pattern are skipped. It then collects http and https links from the
  * page, downloads each through down_class and can fetch YouTube links. At the end it sleeps so
- * that each visit lasts at least the configured time. A Form1 instance f1 carries site_type and
+ * that each visit lasts at least the configured time. The form carries site_type and
  * stop_flag, which are checked between the steps, and all form updates go through Invoke.
  */
 using System;
@@ -39,10 +39,6 @@ namespace nich_down
 
         public void main_th(string url)
         {
-            // f1 is the running form, which holds site_type and stop_flag. The stop checks below
-            // read it.
-            Form1 f1 = _Form1;
-
             // Only a trailing "l50" is removed here.
             url = System.Text.RegularExpressions.Regex.Replace(url, @"l50$", "");
 
@@ -50,16 +46,16 @@ namespace nich_down
             // The default "2ch" also covers 5ch.net and bbspink.com. Later matches override
             // earlier ones, and the unescaped dot lets "2ch.sc" match any character in that
             // position.
-            f1.site_type = "2ch";
+            _Form1.site_type = "2ch";
 
             if (Regex.IsMatch(url, @"2ch.sc", RegexOptions.IgnoreCase))
             {
-                f1.site_type = "sc";
+                _Form1.site_type = "sc";
             }
 
             if (Regex.IsMatch(url, @"open2ch", RegexOptions.IgnoreCase))
             {
-                f1.site_type = "open";
+                _Form1.site_type = "open";
             }
 
             // For 5ch.net with checkBox32 on, the address goes to selenium.com_post first, and
@@ -73,7 +69,7 @@ namespace nich_down
 
                     selenium_obj.com_post(url);
 
-                    while (_Form1.checkBox41.Checked && f1.stop_flag != "stop")
+                    while (_Form1.checkBox41.Checked && _Form1.stop_flag != "stop")
                     {
 
                         selenium_obj.com_post(url);
@@ -92,7 +88,7 @@ namespace nich_down
             // Shift-JIS is used for every site except open2ch, which is read as UTF-8.
             string str_enc = "shift-jis";
 
-            if (f1.site_type == "open")
+            if (_Form1.site_type == "open")
             {
                 str_enc = "utf-8";
             }
@@ -105,7 +101,7 @@ namespace nich_down
             Stopwatch sw = new Stopwatch();
             sw.Start();
 
-            if (f1.stop_flag == "stop")
+            if (_Form1.stop_flag == "stop")
             {
                 return;
             }
@@ -118,7 +114,7 @@ namespace nich_down
             _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), url + "を取得します", 2);
 
 
-            if (f1.stop_flag == "stop")
+            if (_Form1.stop_flag == "stop")
             {
                 return;
             }
@@ -163,7 +159,7 @@ namespace nich_down
                 }
             }
 
-            if (f1.stop_flag == "stop")
+            if (_Form1.stop_flag == "stop")
             {
                 return;
             }
@@ -237,7 +233,7 @@ namespace nich_down
                 // finishes first.
                 down_obj.down_kansu(url_jpg, "", "", filename1, title, file_num);
 
-                if (f1.stop_flag == "stop")
+                if (_Form1.stop_flag == "stop")
                 {
                     return;
                 }
@@ -314,7 +310,7 @@ namespace nich_down
 
                         url_jpg2 = s3;
 
-                        if (f1.stop_flag == "stop")
+                        if (_Form1.stop_flag == "stop")
                         {
                             return;
                         }
@@ -326,7 +322,7 @@ namespace nich_down
 
 
 
-                        if (f1.stop_flag == "stop")
+                        if (_Form1.stop_flag == "stop")
                         {
                             return;
                         }
@@ -359,7 +355,7 @@ namespace nich_down
             // includes 5ch.net and bbspink.com.
             if (_Form1.CheckBox13.Checked)
             {
-                if (f1.site_type == "2ch")
+                if (_Form1.site_type == "2ch")
                 {
 
                     try
@@ -399,7 +395,7 @@ namespace nich_down
             // Same rule for 2ch.sc and open2ch, using TextBox37.
             if (_Form1.CheckBox14.Checked)
             {
-                if (f1.site_type == "open" || f1.site_type == "sc")
+                if (_Form1.site_type == "open" || _Form1.site_type == "sc")
                 {
 
                     try
