@@ -156,7 +156,7 @@ namespace nich_down
                 // increment, including threads later skipped by checkBox40 or by NG words.
                 foreach (string bu in urllist_sub2)
                 {
-                    urllist = (string)bu;
+                    urllist = bu;
                     // Thread limit: the check runs before kaisu is incremented. A limit of 10
                     // therefore processes threads 1 to 10 and returns when the eleventh comes up.
                     // An unparsable value keeps 10, and a negative value never matches.
@@ -518,7 +518,7 @@ namespace nich_down
                     _Form1.Invoke(new progDelegate(_Form1.prog2), urllist_sub.Count, 2);
                     foreach (string gazo_bu in urllist_sub)
                     {
-                        hoge2 = (string)gazo_bu;
+                        hoge2 = gazo_bu;
 
 
                         // Image limit: keta2 is compared before it is incremented. A limit of 3
@@ -621,7 +621,7 @@ namespace nich_down
 
                         foreach (string memo_bu in urllist_memo_sub)
                         {
-                            urllist_memo = (string)memo_bu;
+                            urllist_memo = memo_bu;
                             if (_Form1.stop_flag == "stop")
                             {
                                 break;

@@ -74,7 +74,7 @@ namespace nich_down
                         }
                         catch (Exception e2)
                         {
-                            _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), e2.Message, 2);
+                            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), e2.Message, 2);
 
                         }
                     }
@@ -83,7 +83,7 @@ namespace nich_down
 
             if (_Form1.RadioButton13.Checked)
             {
-                _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "スレッドをバッチ処理します。", 2);
+                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "スレッドをバッチ処理します。", 2);
             }
 
             // Proxy lines are read as Shift_JIS into _Form1.proxy_lists, and only when proxy.txt
@@ -101,7 +101,7 @@ namespace nich_down
                     }
                     catch (Exception e1)
                     {
-                        _Form1.Invoke((Delegate)(new del_mes(this._Form1.mes1_kansu)), e1.Message, 2);
+                        _Form1.Invoke(new del_mes(this._Form1.mes1_kansu), e1.Message, 2);
                     }
                 }
             }
@@ -114,19 +114,19 @@ namespace nich_down
                 // stop_flag. An empty box contains no non-digit and passes these checks (the pause
                 // in TextBox8 must also parse), which is why the int.Parse test further down can
                 // still fail.
-                _Form1.Invoke((Delegate)(new del_mes(this._Form1.mes1_kansu)), "ウエイトが不正です。数字以外の文字列が入っています。。", 2);
+                _Form1.Invoke(new del_mes(this._Form1.mes1_kansu), "ウエイトが不正です。数字以外の文字列が入っています。。", 2);
                 _Form1.stop_flag = "stop";
             }
 
             if (System.Text.RegularExpressions.Regex.IsMatch(_Form1.TextBox10.Text, @"\D", RegexOptions.IgnoreCase))
             {
-                _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "タイムアウトが不正です。数字以外の文字列が入っています。", 2);
+                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "タイムアウトが不正です。数字以外の文字列が入っています。", 2);
                 _Form1.stop_flag = "stop";
             }
 
             if (System.Text.RegularExpressions.Regex.IsMatch(_Form1.TextBox8.Text, @"\D", RegexOptions.IgnoreCase) || !int.TryParse(_Form1.TextBox8.Text, out _))
             {
-                _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "停止時間が不正です。数字以外の文字列が入っています。", 2);
+                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "停止時間が不正です。数字以外の文字列が入っています。", 2);
                 _Form1.stop_flag = "stop";
             }
 
@@ -138,7 +138,7 @@ namespace nich_down
                 if (System.Text.RegularExpressions.Regex.IsMatch(_Form1.TextBox14.Text, @"https?://.*(5ch.net|open2ch.net|bbspink.com|2ch.sc)/.*",
                     RegexOptions.IgnoreCase) == false)
                 {
-                    _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "URLが不正です。URLを見直してください。", 1);
+                    _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "URLが不正です。URLを見直してください。", 1);
                     _Form1.stop_flag = "stop";
                 }
             }
@@ -177,8 +177,8 @@ namespace nich_down
             }
             catch (Exception e)
             {
-                _Form1.Invoke((Delegate)(new del_mes(this._Form1.mes1_kansu)), e.Message, 2);
-                _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)),
+                _Form1.Invoke(new del_mes(this._Form1.mes1_kansu), e.Message, 2);
+                _Form1.Invoke(new del_mes(_Form1.mes1_kansu),
                  "タイムアウトに数字以外の文字列があると思われます。", 2);
             }
 
@@ -211,7 +211,7 @@ namespace nich_down
                     }
                     catch (Exception e)
                     {
-                        _Form1.Invoke((Delegate)(new del_mes(this._Form1.mes1_kansu)), e.Message, 2);
+                        _Form1.Invoke(new del_mes(this._Form1.mes1_kansu), e.Message, 2);
                     }
 
                     if (String.IsNullOrEmpty(url))
@@ -259,7 +259,7 @@ namespace nich_down
                     }
                     catch (Exception e1)
                     {
-                        _Form1.Invoke((Delegate)(new del_mes(this._Form1.mes1_kansu)), e1.Message, 2);
+                        _Form1.Invoke(new del_mes(this._Form1.mes1_kansu), e1.Message, 2);
                     }
                 }
 
@@ -280,7 +280,7 @@ namespace nich_down
 
 
 
-                        _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "", 4);
+                        _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "", 4);
 
                         // Breaks after the last index. With 3 lines, num1 runs 0, 1, 2 and the
                         // loop stops when 3 <= 2 + 1.
@@ -325,7 +325,7 @@ namespace nich_down
                             }
                             catch (Exception e1)
                             {
-                                _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), e1.Message, 2);
+                                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), e1.Message, 2);
                             }
 
                         }
@@ -334,14 +334,14 @@ namespace nich_down
                         // missing. The resulting exception is only reported.
                         try
                         {
-                            _Form1.Invoke((Delegate)(new progDelegate(_Form1.prog3)), 0, 1);
-                            _Form1.Invoke((Delegate)(new progDelegate(_Form1.prog3)), lines999.Length, 2);
+                            _Form1.Invoke(new progDelegate(_Form1.prog3), 0, 1);
+                            _Form1.Invoke(new progDelegate(_Form1.prog3), lines999.Length, 2);
 
-                            _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), lines999.Length.ToString(), 15);
+                            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), lines999.Length.ToString(), 15);
                         }
                         catch (Exception e1)
                         {
-                            _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), e1.Message, 2);
+                            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), e1.Message, 2);
 
                         }
 
@@ -354,7 +354,7 @@ namespace nich_down
                         }
                         catch (Exception e1)
                         {
-                            _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), e1.Message, 2);
+                            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), e1.Message, 2);
                         }
 
                         do
@@ -363,18 +363,18 @@ namespace nich_down
                             {
                                 url = lines999[num1];
 
-                                _Form1.Invoke((Delegate)(new progDelegate(_Form1.prog3)), num1, 3);
+                                _Form1.Invoke(new progDelegate(_Form1.prog3), num1, 3);
 
-                                _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), num1.ToString()
+                                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), num1.ToString()
                                     , 7);
 
-                                _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), lines999[num1]
+                                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), lines999[num1]
                                   , 16);
 
                             }
                             catch (Exception e)
                             {
-                                _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), e.Message, 2);
+                                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), e.Message, 2);
                                 break;
                             }
 
@@ -393,9 +393,9 @@ namespace nich_down
                         } while (_Form1.stop_flag != "stop");
 
 
-                        _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "停止します", 2);
+                        _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "停止します", 2);
 
-                        _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)),
+                        _Form1.Invoke(new del_mes(_Form1.mes1_kansu),
                             _Form1.TextBox8.Text + "ミリ秒後に再開します。", 2);
                         // The pause between cycles is TextBox8 in milliseconds. If the text is not
                         // a number, Int32.Parse throws; the error is reported and the next cycle
@@ -407,9 +407,9 @@ namespace nich_down
                         }
                         catch (Exception e)
                         {
-                            _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), e.Message, 2);
+                            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), e.Message, 2);
 
-                            _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)),
+                            _Form1.Invoke(new del_mes(_Form1.mes1_kansu),
                                 "永久ループ機能(停止機能)のwaitに数字以外の文字列があると思われます。", 2);
                         }
 
@@ -436,8 +436,8 @@ namespace nich_down
 
 
 
-                    _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "停止します", 2);
-                    _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), _Form1.TextBox8.Text + "ミリ秒後に再開します。", 2);
+                    _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "停止します", 2);
+                    _Form1.Invoke(new del_mes(_Form1.mes1_kansu), _Form1.TextBox8.Text + "ミリ秒後に再開します。", 2);
                     try
                     {
                         Thread.Sleep(Int32.Parse(_Form1.TextBox8.Text));
@@ -445,13 +445,13 @@ namespace nich_down
                     }
                     catch (Exception e)
                     {
-                        _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), e.Message, 2);
-                        _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)),
+                        _Form1.Invoke(new del_mes(_Form1.mes1_kansu), e.Message, 2);
+                        _Form1.Invoke(new del_mes(_Form1.mes1_kansu),
                             "永久ループ機能(停止機能)のwaitに数字以外の文字列があると思われます。", 2);
                     }
 
-                    _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "", 4);
-                    _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "再開します。", 2);
+                    _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "", 4);
+                    _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "再開します。", 2);
 
                 } while (_Form1.stop_flag != "stop");
             }
@@ -460,7 +460,7 @@ namespace nich_down
             // Count is read on every pass, so entries added while draining are processed too.
             if (_Form1.queue.Count > 0)
             {
-                _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)),
+                _Form1.Invoke(new del_mes(_Form1.mes1_kansu),
                              "キューに入れたイラストをダウンロードを開始します。処理数：" + _Form1.queue.Count.ToString()
                              , 2);
             }
@@ -477,7 +477,7 @@ namespace nich_down
 
 
 
-            _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "終わりました。", 2);
+            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "終わりました。", 2);
 
             // end_flag is set only here, after every visit and the queue drain.
             _Form1.end_flag = "end";
@@ -486,7 +486,7 @@ namespace nich_down
             if (_Form1.CheckBox48.Checked)
             {
                 // GUIスレッドの参照に対してInvokeメソッドを使用する 
-                _Form1.Invoke((Delegate)(new del_without_argument(_Form1.win_exit)));
+                _Form1.Invoke(new del_without_argument(_Form1.win_exit));
             }
 
         }

@@ -110,8 +110,8 @@ namespace nich_down
 
             gyotaku_object.gyotaku_sub(url);
 
-            _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), url, 14);
-            _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), url + "を取得します", 2);
+            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), url, 14);
+            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), url + "を取得します", 2);
 
 
             if (_Form1.stop_flag == "stop")
@@ -135,7 +135,7 @@ namespace nich_down
             title = title.Replace("[転載禁止]", "");
             title = title.Replace("&copy;bbspink.com", "");
 
-            _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), title, 6);
+            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), title, 6);
 
             // The whole of NGワード.txt, read in the system default encoding, is used as one
             // case-insensitive regex. Several words must therefore be joined with | on one line,
@@ -154,7 +154,7 @@ namespace nich_down
 
                 if (!String.IsNullOrEmpty(awa1) && Regex.IsMatch(title, awa1, RegexOptions.IgnoreCase))
                 {
-                    _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), title + ":NGワードにヒットしたのでスルーします。", 2);
+                    _Form1.Invoke(new del_mes(_Form1.mes1_kansu), title + ":NGワードにヒットしたのでスルーします。", 2);
                     return;
                 }
             }
@@ -202,20 +202,20 @@ namespace nich_down
 
             if (List_ks.Count == 0)
             {
-                _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "画像はありません。", 2);
+                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "画像はありません。", 2);
             }
 
             else
             {
-                _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "取得画像数：" + List_ks.Count.ToString(), 2);
-                _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), List_ks.Count.ToString(), 11);
+                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "取得画像数：" + List_ks.Count.ToString(), 2);
+                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), List_ks.Count.ToString(), 11);
             }
 
             int url_jpg_cnt = 0;
 
             // prog2 receives the total before the loop and the running 1-based count inside it.
-            _Form1.Invoke((Delegate)(new progDelegate(_Form1.prog2)), 0, 1);
-            _Form1.Invoke((Delegate)(new progDelegate(_Form1.prog2)), List_ks.Count, 2);
+            _Form1.Invoke(new progDelegate(_Form1.prog2), 0, 1);
+            _Form1.Invoke(new progDelegate(_Form1.prog2), List_ks.Count, 2);
 
 
             foreach (string s1 in List_ks)
@@ -223,9 +223,9 @@ namespace nich_down
                 url_jpg = s1;
                 url_jpg_cnt++;
 
-                _Form1.Invoke((Delegate)(new progDelegate(_Form1.prog2)), url_jpg_cnt, 3);
+                _Form1.Invoke(new progDelegate(_Form1.prog2), url_jpg_cnt, 3);
 
-                _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), url_jpg_cnt.ToString(), 12);
+                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), url_jpg_cnt.ToString(), 12);
 
                 down_class down_obj = new down_class(_Form1);
                 // filename1 stays empty, while title and file_num go with every link. stop_flag is
@@ -262,7 +262,7 @@ namespace nich_down
 
                                 if (System.IO.Directory.Exists(txt_path + down_object.cus_folder_name))
                                 {
-                                    _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), txt_path + down_object.cus_folder_name + "を削除します。", 2);
+                                    _Form1.Invoke(new del_mes(_Form1.mes1_kansu), txt_path + down_object.cus_folder_name + "を削除します。", 2);
 
                                     del_fol_class del_obj = new del_fol_class(_Form1);
                                     del_obj.del_fol_sub(txt_path + down_object.cus_folder_name, 1);
@@ -291,13 +291,13 @@ namespace nich_down
                 {
                     if (List_youtube.Count != 0)
                     {
-                        _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "取得動画数：" + List_youtube.Count.ToString(), 2);
-                        _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), List_youtube.Count.ToString(), 11);
+                        _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "取得動画数：" + List_youtube.Count.ToString(), 2);
+                        _Form1.Invoke(new del_mes(_Form1.mes1_kansu), List_youtube.Count.ToString(), 11);
                     }
                 }
                 catch (Exception e)
                 {
-                    _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), e.Message, 2);
+                    _Form1.Invoke(new del_mes(_Form1.mes1_kansu), e.Message, 2);
                 }
 
                 // Any exception while fetching videos is reported and ends the video step, but not
@@ -331,7 +331,7 @@ namespace nich_down
                 }
                 catch (Exception e)
                 {
-                    _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), e.Message, 2);
+                    _Form1.Invoke(new del_mes(_Form1.mes1_kansu), e.Message, 2);
                 }
             }
 
@@ -366,8 +366,8 @@ namespace nich_down
                     }
                     catch (Exception e)
                     {
-                        _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), e.Message, 2);
-                        _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)),
+                        _Form1.Invoke(new del_mes(_Form1.mes1_kansu), e.Message, 2);
+                        _Form1.Invoke(new del_mes(_Form1.mes1_kansu),
                             "wait数値(2ch.net)に数字以外の文字列があると思われます。", 2);
                     }
 
@@ -376,7 +376,7 @@ namespace nich_down
 
                         int ww = last_time - kan_time;
 
-                        _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "wait開始" + ww.ToString() + "ミリ秒", 2);
+                        _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "wait開始" + ww.ToString() + "ミリ秒", 2);
 
                         try
                         {
@@ -385,7 +385,7 @@ namespace nich_down
                         }
                         catch (Exception e)
                         {
-                            _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), e.Message, 2);
+                            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), e.Message, 2);
 
                         }
                     }
@@ -406,8 +406,8 @@ namespace nich_down
                     }
                     catch (Exception e)
                     {
-                        _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), e.Message, 2);
-                        _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)),
+                        _Form1.Invoke(new del_mes(_Form1.mes1_kansu), e.Message, 2);
+                        _Form1.Invoke(new del_mes(_Form1.mes1_kansu),
                             "wait数値(sc＆open)のwaitに数字以外の文字列があると思われます。", 2);
                     }
 
@@ -416,7 +416,7 @@ namespace nich_down
 
                         int w_2 = last_time - kan_time;
 
-                        _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), "wait開始" + w_2.ToString() + "ミリ秒", 2);
+                        _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "wait開始" + w_2.ToString() + "ミリ秒", 2);
 
                         Thread.Sleep(w_2);
                     }

@@ -79,7 +79,7 @@ namespace nich_down
             }
             catch (Exception ee)
             {
-                _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), ee.Message, 2);
+                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), ee.Message, 2);
             }
 
             return kansu;
@@ -112,8 +112,8 @@ namespace nich_down
 
                 if (uketori2 > size)
                 {
-                    _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), uketori + "：ファイルサイズリミット以下です。。", 2);
-                    _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), uketori + "を削除します。", 2);
+                    _Form1.Invoke(new del_mes(_Form1.mes1_kansu), uketori + "：ファイルサイズリミット以下です。。", 2);
+                    _Form1.Invoke(new del_mes(_Form1.mes1_kansu), uketori + "を削除します。", 2);
                     del_class obj2 = new del_class(_Form1);
                     obj2.del_sub(uketori);
 
@@ -122,7 +122,7 @@ namespace nich_down
             }
             catch (Exception e)
             {
-                _Form1.Invoke((Delegate)(new del_mes(_Form1.mes1_kansu)), e.Message, 2);
+                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), e.Message, 2);
             }
         }
 
