@@ -285,13 +285,13 @@ namespace nich_down
             }
 
             ////タイムアウトの数字指定　start
-            int te99 = 60000;
-            // te99 keeps 60000 when TextBox10 isn't a whole number, and is passed as the third
-            // argument of WebRequest_down.
+            int timeout_ms = 60000;
+            // timeout_ms keeps 60000 when TextBox10 isn't a whole number, and is passed as the
+            // third argument of WebRequest_down.
             try
             {
 
-                te99 = int.Parse(_Form1.TextBox10.Text);
+                timeout_ms = int.Parse(_Form1.TextBox10.Text);
 
             }
             catch (Exception o)
@@ -521,7 +521,7 @@ namespace nich_down
                     _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { img_st + "をダウンロードしてます。", 2 });
              ///timeoutのwebrequest使った
                     WebRequest_class timeout_tm = new WebRequest_class(_Form1);
-                    timeout_tm.WebRequest_down(img_st, filepath, te99); //timeout条件使うタイプ
+                    timeout_tm.WebRequest_down(img_st, filepath, timeout_ms); //timeout条件使うタイプ
 
                 }
             }
@@ -535,7 +535,7 @@ namespace nich_down
 
                 ///timeoutのwebrequest使った
                 WebRequest_class timeout_tm = new WebRequest_class(_Form1);
-                timeout_tm.WebRequest_down(img_st, filepath, te99); //timeout条件使うタイプ
+                timeout_tm.WebRequest_down(img_st, filepath, timeout_ms); //timeout条件使うタイプ
 
             }
 
@@ -572,12 +572,12 @@ namespace nich_down
                 if (File.Exists(filepath))
                 {
 
-                    // si9 is 0 when TextBox20 fails to parse; a parsed "5" gives 5120.
-                    int si9 = 0;
+                    // limit_size is 0 when TextBox20 fails to parse; a parsed "5" gives 5120.
+                    int limit_size = 0;
                     try
                     {
-                        si9 = int.Parse(_Form1.TextBox20.Text);
-                        si9 = si9 * 1024; //データのサイズを指定
+                        limit_size = int.Parse(_Form1.TextBox20.Text);
+                        limit_size = limit_size * 1024; //データのサイズを指定
                     }
                     catch (Exception o5)
                     {
@@ -586,7 +586,7 @@ namespace nich_down
                     }
 
                     size_limit_class size_limit_class = new size_limit_class(_Form1);
-                    size_limit_class.size_limit_sub(filepath, si9);
+                    size_limit_class.size_limit_sub(filepath, limit_size);
 
 
 
@@ -872,39 +872,35 @@ namespace nich_down
                 {
                     result.Append(b.ToString("x2"));
                 }
-                string dd;
-                dd = "";
-                dd = result.ToString();
+                string hash = result.ToString();
                 ///	****md5ハッシュ取得ここまで
 
 
                 if (File.Exists("dup_hash.mdb"))
                 {
                     // Jet reads the .mdb from the working directory.
-                    using OleDbConnection con3 = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=dup_hash.mdb");
-                    OleDbCommand cmd31 = con3.CreateCommand();
+                    using OleDbConnection select_con = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=dup_hash.mdb");
+                    OleDbCommand select_cmd = select_con.CreateCommand();
                     // Jet OLE DB binds "?" placeholders by position, so the "@hash" name is
                     // ignored and only the order of AddWithValue calls matters.
-                    cmd31.CommandText = "SELECT hash FROM table1 WHERE hash = ?";
-                    cmd31.Parameters.AddWithValue("@hash", dd);
-                    con3.Open();
-                    string call3;
-                    call3 = "";
+                    select_cmd.CommandText = "SELECT hash FROM table1 WHERE hash = ?";
+                    select_cmd.Parameters.AddWithValue("@hash", hash);
+                    select_con.Open();
                     // ExecuteScalar returns null when no row matches; Convert.ToString turns that
                     // into "", which selects the insert branch.
-                    call3 = System.Convert.ToString(cmd31.ExecuteScalar());
-                    cmd31.ExecuteNonQuery();
-                    con3.Close();
-                    if (string.IsNullOrEmpty(call3))
+                    string db_hash = System.Convert.ToString(select_cmd.ExecuteScalar());
+                    select_cmd.ExecuteNonQuery();
+                    select_con.Close();
+                    if (string.IsNullOrEmpty(db_hash))
                     {
 
-                        using OleDbConnection con4 = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=dup_hash.mdb");
-                        OleDbCommand cmd32 = con4.CreateCommand();
-                        cmd32.CommandText = "INSERT into table1(hash) VALUES (?)";
-                        cmd32.Parameters.AddWithValue("@hash", dd);
-                        con4.Open();
-                        cmd32.ExecuteNonQuery();
-                        con4.Close();
+                        using OleDbConnection insert_con = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=dup_hash.mdb");
+                        OleDbCommand insert_cmd = insert_con.CreateCommand();
+                        insert_cmd.CommandText = "INSERT into table1(hash) VALUES (?)";
+                        insert_cmd.Parameters.AddWithValue("@hash", hash);
+                        insert_con.Open();
+                        insert_cmd.ExecuteNonQuery();
+                        insert_con.Close();
                     }
                     else
                     {

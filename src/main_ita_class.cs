@@ -363,11 +363,11 @@ namespace nich_down
 
                             if (_Form1.RadioButton21.Checked)
                             {
-                                string key__ = _Form1.TextBox15.Text;
-                                key__ = kinshi_sub.kinshi_kansu(key__, key__);
+                                string keyword = _Form1.TextBox15.Text;
+                                keyword = kinshi_sub.kinshi_kansu(keyword, keyword);
                                 // %key% is filled from TextBox15 only when RadioButton21 is
                                 // checked.
-                                folder_1 = folder_1.Replace("%key%", key__);
+                                folder_1 = folder_1.Replace("%key%", keyword);
                             }
                             folder_1 = folder_1.Replace("%th%", th_title);
                             folder_1 = folder_1.Replace("%ita%", itamei);
@@ -392,8 +392,8 @@ namespace nich_down
                             kinshi_class kinshi_sub = new kinshi_class(_Form1);
                             if (_Form1.RadioButton21.Checked)
                             {
-                                string key__ = _Form1.TextBox15.Text;
-                                gazo_folder = gazo_folder.Replace("%key%", key__);
+                                string keyword = _Form1.TextBox15.Text;
+                                gazo_folder = gazo_folder.Replace("%key%", keyword);
                             }
                             gazo_folder = gazo_folder.Replace("%th%", th_title);
                             gazo_folder = gazo_folder.Replace("%ita%", itamei);
@@ -481,7 +481,6 @@ namespace nich_down
                         break;
                     }
 
-                    string hoge2 = null;
                     ArrayList urllist_sub = new ArrayList();
                     // prog2 tracks images within the thread: mode 1 with 0 first, then mode 2 with
                     // the URL count, then mode 3 with the running number.
@@ -518,8 +517,6 @@ namespace nich_down
                     _Form1.Invoke(new progDelegate(_Form1.prog2), urllist_sub.Count, 2);
                     foreach (string gazo_bu in urllist_sub)
                     {
-                        hoge2 = gazo_bu;
-
 
                         // Image limit: keta2 is compared before it is incremented. A limit of 3
                         // therefore downloads images 1 to 3 and breaks when the fourth comes up.
@@ -570,7 +567,7 @@ namespace nich_down
                         down_class down1_sub = new down_class(_Form1);
                         // Each URL goes to a new down_class together with the board URL, the
                         // subback URL, the board name, the thread title and the thread ID.
-                        down1_sub.down_kansu(hoge2, url_and_d, ita_url_th, itamei, th_title, suutidai);
+                        down1_sub.down_kansu(gazo_bu, url_and_d, ita_url_th, itamei, th_title, suutidai);
                         if (_Form1.stop_flag == "stop")
                         {
                             break;

@@ -31,45 +31,44 @@ namespace nich_down
                 System.Net.WebResponse rs;
                 rs = System.Net.WebRequest.Create(uketori).GetResponse();
                 w = rs.Headers;
-                string[] headers = w.AllKeys;
 
                 // string.Join with the collection as its only value calls the collection's
                 // ToString, which gives every header as a 'Name: value' line, so the regex below
                 // searches the full header text.
-                var allItemss = string.Join(",", w);
+                var header_text = string.Join(",", w);
 
                 rs.Close();
 
                 Regex regexObj = new Regex(@"Last-Modified:(.*)", RegexOptions.IgnoreCase);
 
-                Match metch = regexObj.Match(allItemss);
-                string tststst = "";
-                while (metch.Success)
+                Match match = regexObj.Match(header_text);
+                string last_modified = "";
+                while (match.Success)
                 {
 
-                    tststst = metch.Groups[1].Value;
+                    last_modified = match.Groups[1].Value;
 
-                    metch = metch.NextMatch();
+                    match = match.NextMatch();
 
                 }
-                // aaaa stays default(DateTime), and the times are left alone, when no Last-Modified
-                // line was found.
-                DateTime aaaa = default(DateTime);
-                if (!string.IsNullOrEmpty(tststst))
+                // mod_date stays default(DateTime), and the times are left alone, when no
+                // Last-Modified line was found.
+                DateTime mod_date = default(DateTime);
+                if (!string.IsNullOrEmpty(last_modified))
                 {
 
-                    aaaa = DateTime.Parse(tststst);
+                    mod_date = DateTime.Parse(last_modified);
                 }
 
                 // 相手のサーバーに保存されているファイルの最終更
                 // 新日時がとりだせたら、自分のパソコンに保存され
                 // たファイルの最終更新日時を相手サーバー保存ファ
                 // イルの最終更新日時に合わせる
-                if (aaaa != default(DateTime)
+                if (mod_date != default(DateTime)
                                     && File.Exists(uketori2))
                 {
-                    Directory.SetLastWriteTime(uketori2, aaaa);
-                    Directory.SetCreationTime(uketori2, aaaa);
+                    Directory.SetLastWriteTime(uketori2, mod_date);
+                    Directory.SetCreationTime(uketori2, mod_date);
 
                 }
 

@@ -29,7 +29,7 @@ namespace nich_down
         public void ng_hash_db(string hozon_path)
         {
             string hash_moji = "";
-            byte[] hash___ = null;
+            byte[] hash_bytes = null;
             FileStream fs = null;
 
             MD5CryptoServiceProvider md5 = null;
@@ -42,7 +42,7 @@ namespace nich_down
                 //MD5CryptoServiceProviderオブジェクトを作成
                 md5 = new MD5CryptoServiceProvider();
                 //ハッシュ値を計算し、byte配列に格納
-               hash___ = md5.ComputeHash(fs);
+               hash_bytes = md5.ComputeHash(fs);
 
                
             }
@@ -72,7 +72,7 @@ namespace nich_down
                     // Each byte becomes two lowercase hex digits, so 0x0A and 0xFF give '0aff'.
                     // The table's hash column must hold the same 32-character lowercase form to
                     // match.
-                    foreach (byte b in hash___)
+                    foreach (byte b in hash_bytes)
                     {
                         sb.Append(b.ToString("x2"));
                     }

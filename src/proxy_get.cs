@@ -74,7 +74,7 @@ namespace nich_down {
         // against the file once.
         al = reg_chu_Array_class.reg_chu_kan_Array(st, regg, al,2);
         foreach (string h in al) {
-          as2 = h.ToString();
+          as2 = h;
           if (_Form1.stop_flag == "stop") {
             break;
           }
@@ -120,7 +120,7 @@ namespace nich_down {
           reg_chu_Array_class reg_chu_Array_class = new reg_chu_Array_class(_Form1);
           al = reg_chu_Array_class.reg_chu_kan_Array(st, "<strong>([0-9]+.[0-9]+.[0-9]+.[0-9]+:[0-9]+)</strong>", al,2);
           foreach (string h in al) {
-            as2 = h.ToString();
+            as2 = h;
             //重複チェック
             bool tsu = true;
             if (File.Exists(@"proxy.txt")) {

@@ -37,21 +37,21 @@ namespace nich_down {
         Regex regex = new Regex(uketori2, RegexOptions.IgnoreCase);
         Match match = regex.Match(uketori);
         while (match.Success) {
-          string aaa = match.Value;
-          aaa = System.Text.RegularExpressions.Regex.Replace(aaa, "^https?://jump.5ch.net/\\?", "");
-          aaa = System.Text.RegularExpressions.Regex.Replace(aaa, "^https?://jump.2ch.net/\\?", "");
-          aaa = System.Text.RegularExpressions.Regex.Replace(aaa, "^https?://www.pinktower.com/\\?", "");
-          aaa = System.Text.RegularExpressions.Regex.Replace(aaa, "^https?://pinktower.com/\\?", "");
-          aaa = System.Text.RegularExpressions.Regex.Replace(aaa, "^http://ime.nu/\\?", "");
+          string link = match.Value;
+          link = System.Text.RegularExpressions.Regex.Replace(link, "^https?://jump.5ch.net/\\?", "");
+          link = System.Text.RegularExpressions.Regex.Replace(link, "^https?://jump.2ch.net/\\?", "");
+          link = System.Text.RegularExpressions.Regex.Replace(link, "^https?://www.pinktower.com/\\?", "");
+          link = System.Text.RegularExpressions.Regex.Replace(link, "^https?://pinktower.com/\\?", "");
+          link = System.Text.RegularExpressions.Regex.Replace(link, "^http://ime.nu/\\?", "");
           // The extension test has no anchor, so a link like "a.jpg?w=1" also passes.
-          if (!_Form1.checkBox30.Checked && System.Text.RegularExpressions.Regex.IsMatch(aaa, ".(jpg|png|jpeg|gif|bmp|JPG|PNG|JPEG|GIF|BMP)", RegexOptions.IgnoreCase) && !watashi.Contains(aaa)) {
-            Console.WriteLine("@@@@" + aaa);
-            watashi.Add(aaa);
+          if (!_Form1.checkBox30.Checked && System.Text.RegularExpressions.Regex.IsMatch(link, ".(jpg|png|jpeg|gif|bmp|JPG|PNG|JPEG|GIF|BMP)", RegexOptions.IgnoreCase) && !watashi.Contains(link)) {
+            Console.WriteLine("@@@@" + link);
+            watashi.Add(link);
           }
           // When checkBox30 is ticked, the pattern in textBox40 replaces the extension filter
           // completely and is matched without regard to case.
-          if (_Form1.checkBox30.Checked && System.Text.RegularExpressions.Regex.IsMatch(aaa, _Form1.textBox40.Text, RegexOptions.IgnoreCase) && !watashi.Contains(aaa)) {
-            watashi.Add(aaa);
+          if (_Form1.checkBox30.Checked && System.Text.RegularExpressions.Regex.IsMatch(link, _Form1.textBox40.Text, RegexOptions.IgnoreCase) && !watashi.Contains(link)) {
+            watashi.Add(link);
           }
           match = match.NextMatch();
         }
@@ -72,14 +72,14 @@ namespace nich_down {
           // Mode 1 stores the whole match with the same redirect prefixes stripped as in
           // reg_chu_img_Array.
           if (select_c == 1) {
-            string aaa = match.Value;
-            aaa = System.Text.RegularExpressions.Regex.Replace(aaa, "^https?://jump.5ch.net/\\?", "");
-            aaa = System.Text.RegularExpressions.Regex.Replace(aaa, "^https?://jump.2ch.net/\\?", "");
-            aaa = System.Text.RegularExpressions.Regex.Replace(aaa, "^https?://www.pinktower.com/\\?", "");
-            aaa = System.Text.RegularExpressions.Regex.Replace(aaa, "^https?://pinktower.com/\\?", "");
-            aaa = System.Text.RegularExpressions.Regex.Replace(aaa, "^http://ime.nu/\\?", "");
-            if (!watashi.Contains(aaa)) {
-              watashi.Add(aaa);
+            string link = match.Value;
+            link = System.Text.RegularExpressions.Regex.Replace(link, "^https?://jump.5ch.net/\\?", "");
+            link = System.Text.RegularExpressions.Regex.Replace(link, "^https?://jump.2ch.net/\\?", "");
+            link = System.Text.RegularExpressions.Regex.Replace(link, "^https?://www.pinktower.com/\\?", "");
+            link = System.Text.RegularExpressions.Regex.Replace(link, "^https?://pinktower.com/\\?", "");
+            link = System.Text.RegularExpressions.Regex.Replace(link, "^http://ime.nu/\\?", "");
+            if (!watashi.Contains(link)) {
+              watashi.Add(link);
             }
           }
           if (select_c == 2) {

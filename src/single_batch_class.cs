@@ -240,13 +240,12 @@ namespace nich_down
             }
 
             // List mode, first pass. Each line of th_url.txt is visited in order. A missing or
-            // unreadable file leaves lines999 null, and the pass is skipped.
+            // unreadable file leaves th_url_lines null, and the pass is skipped.
             if (_Form1.RadioButton13.Checked)
             {
 
                 int num1 = 0;
-                num1 = 0;
-                string[] lines999 = null;
+                string[] th_url_lines = null;
 
                 if (File.Exists("th_url.txt"))
                 {
@@ -254,7 +253,7 @@ namespace nich_down
                     {
                         System.Text.Encoding enc2 = System.Text.Encoding.GetEncoding("shift_jis");
 
-                        lines999 = File.ReadAllLines("th_url.txt", enc2);
+                        th_url_lines = File.ReadAllLines("th_url.txt", enc2);
 
                     }
                     catch (Exception e1)
@@ -263,12 +262,12 @@ namespace nich_down
                     }
                 }
 
-                if (lines999 != null && lines999.Length > 0)
+                if (th_url_lines != null && th_url_lines.Length > 0)
                 {
                     do
                     {
 
-                        url = lines999[num1];
+                        url = th_url_lines[num1];
 
 
                         _Form1.open_url = url;
@@ -284,7 +283,7 @@ namespace nich_down
 
                         // Breaks after the last index. With 3 lines, num1 runs 0, 1, 2 and the
                         // loop stops when 3 <= 2 + 1.
-                        if (lines999.Length <= num1 + 1)
+                        if (th_url_lines.Length <= num1 + 1)
                         {
                             break;
                         }
@@ -308,9 +307,7 @@ namespace nich_down
                     {
                         int num1 = 0;
 
-                        num1 = 0;
-
-                        string[] lines999 = null;
+                        string[] th_url_lines = null;
 
                         int num2 = 0;
 
@@ -320,7 +317,7 @@ namespace nich_down
                             {
                                 System.Text.Encoding enc2 = System.Text.Encoding.GetEncoding("shift_jis");
 
-                                lines999 = File.ReadAllLines("th_url.txt", enc2);
+                                th_url_lines = File.ReadAllLines("th_url.txt", enc2);
 
                             }
                             catch (Exception e1)
@@ -330,14 +327,14 @@ namespace nich_down
 
                         }
 
-                        // These calls sit in a try because lines999 is null when the file is
+                        // These calls sit in a try because th_url_lines is null when the file is
                         // missing. The resulting exception is only reported.
                         try
                         {
                             _Form1.Invoke(new progDelegate(_Form1.prog3), 0, 1);
-                            _Form1.Invoke(new progDelegate(_Form1.prog3), lines999.Length, 2);
+                            _Form1.Invoke(new progDelegate(_Form1.prog3), th_url_lines.Length, 2);
 
-                            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), lines999.Length.ToString(), 15);
+                            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), th_url_lines.Length.ToString(), 15);
                         }
                         catch (Exception e1)
                         {
@@ -345,11 +342,11 @@ namespace nich_down
 
                         }
 
-                        // If lines999 is null, num2 stays 0. The inner loop then fails to index,
-                        // reports the error and breaks without a visit.
+                        // If th_url_lines is null, num2 stays 0. The inner loop then fails to
+                        // index, reports the error and breaks without a visit.
                         try
                         {
-                            num2 = lines999.Length;
+                            num2 = th_url_lines.Length;
 
                         }
                         catch (Exception e1)
@@ -361,14 +358,14 @@ namespace nich_down
                         {
                             try
                             {
-                                url = lines999[num1];
+                                url = th_url_lines[num1];
 
                                 _Form1.Invoke(new progDelegate(_Form1.prog3), num1, 3);
 
                                 _Form1.Invoke(new del_mes(_Form1.mes1_kansu), num1.ToString()
                                     , 7);
 
-                                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), lines999[num1]
+                                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), th_url_lines[num1]
                                   , 16);
 
                             }

@@ -144,15 +144,15 @@ namespace nich_down
             // off.
             if (_Form1.CheckBox8.Checked)
             {
-                string awa1 = "";
+                string ng_word = "";
                 if (File.Exists("NGワード.txt"))
                 {
                     StreamReader a_s = new System.IO.StreamReader(@"NGワード.txt", System.Text.Encoding.Default);
-                    awa1 = a_s.ReadToEnd();
+                    ng_word = a_s.ReadToEnd();
                     a_s.Close();
                 }
 
-                if (!String.IsNullOrEmpty(awa1) && Regex.IsMatch(title, awa1, RegexOptions.IgnoreCase))
+                if (!String.IsNullOrEmpty(ng_word) && Regex.IsMatch(title, ng_word, RegexOptions.IgnoreCase))
                 {
                     _Form1.Invoke(new del_mes(_Form1.mes1_kansu), title + ":NGワードにヒットしたのでスルーします。", 2);
                     return;
@@ -279,7 +279,6 @@ namespace nich_down
 
             if (_Form1.CheckBox70.Checked)
             {
-                string url_jpg2 = null;
                 ArrayList List_youtube = new ArrayList();
 
 
@@ -308,8 +307,6 @@ namespace nich_down
                     foreach (string s3 in List_youtube)
                     {
 
-                        url_jpg2 = s3;
-
                         if (_Form1.stop_flag == "stop")
                         {
                             return;
@@ -318,7 +315,7 @@ namespace nich_down
 
                         youtube_get_class obj1 = new youtube_get_class(_Form1);
 
-                        obj1.youtube_get(url_jpg2);
+                        obj1.youtube_get(s3);
 
 
 
@@ -374,13 +371,13 @@ namespace nich_down
                     if (last_time > kan_time)
                     {
 
-                        int ww = last_time - kan_time;
+                        int wait_ms = last_time - kan_time;
 
-                        _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "wait開始" + ww.ToString() + "ミリ秒", 2);
+                        _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "wait開始" + wait_ms.ToString() + "ミリ秒", 2);
 
                         try
                         {
-                            Thread.Sleep(ww);
+                            Thread.Sleep(wait_ms);
 
                         }
                         catch (Exception e)
@@ -414,11 +411,11 @@ namespace nich_down
                     if (last_time > kan_time)
                     {
 
-                        int w_2 = last_time - kan_time;
+                        int wait_ms = last_time - kan_time;
 
-                        _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "wait開始" + w_2.ToString() + "ミリ秒", 2);
+                        _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "wait開始" + wait_ms.ToString() + "ミリ秒", 2);
 
-                        Thread.Sleep(w_2);
+                        Thread.Sleep(wait_ms);
                     }
                 }
             }

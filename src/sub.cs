@@ -45,8 +45,6 @@ namespace nich_down
 
                 System.Net.WebHeaderCollection webheader = webres.Headers; //取得できるヘッダ情報
 
-                var keys = webheader.AllKeys;  //ヘッダ項目名取得
-
                 string s = string.Join(",", webheader); //配列をカンマ区切りの文字列へ
 
                 webres.Close();
