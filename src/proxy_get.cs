@@ -68,13 +68,11 @@ namespace nich_down {
         _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { prox_site + "を取得します", 2 });
         st = wo.web_get_kan(prox_site, "utf-8", st);
         ArrayList al = new ArrayList();
-        string as2 = "";
         reg_chu_Array_class reg_chu_Array_class = new reg_chu_Array_class(_Form1);
         // al starts empty and mode 2 skips repeats within the page, so each address is checked
         // against the file once.
         al = reg_chu_Array_class.reg_chu_kan_Array(st, regg, al,2);
-        foreach (string h in al) {
-          as2 = h;
+        foreach (string as2 in al) {
           if (_Form1.stop_flag == "stop") {
             break;
           }
@@ -116,11 +114,9 @@ namespace nich_down {
           _Form1.Invoke(new del_mes(_Form1.mes1_kansu), new object[] { "http://www.getproxy.jp/default/"+c.ToString()+"を取得します", 2 });
           st = wo.web_get_kan("http://www.getproxy.jp/default/"+c.ToString(), "utf-8", st);
           ArrayList al = new ArrayList();
-          string as2 = "";
           reg_chu_Array_class reg_chu_Array_class = new reg_chu_Array_class(_Form1);
           al = reg_chu_Array_class.reg_chu_kan_Array(st, "<strong>([0-9]+.[0-9]+.[0-9]+.[0-9]+:[0-9]+)</strong>", al,2);
-          foreach (string h in al) {
-            as2 = h;
+          foreach (string as2 in al) {
             //重複チェック
             bool tsu = true;
             if (File.Exists(@"proxy.txt")) {

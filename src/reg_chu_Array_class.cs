@@ -90,20 +90,23 @@ namespace nich_down {
           // Mode 3 stores group 1 followed by group 3 in parentheses, so groups "a" and "c" give
           // "a(c)".
           if (select_c == 3) {
-            if (!watashi.Contains(match.Groups[1].Value+"("+ match.Groups[3].Value+")")) {
-              watashi.Add(match.Groups[1].Value+"("+ match.Groups[3].Value+")"	);
+            string combined = match.Groups[1].Value+"("+ match.Groups[3].Value+")";
+            if (!watashi.Contains(combined)) {
+              watashi.Add(combined);
             }
           }
           // Mode 4 uses groups 1 and 2 in the same form, so "a" and "b" give "a(b)".
           if (select_c == 4) {
-            if (!watashi.Contains(match.Groups[1].Value + "(" + match.Groups[2].Value + ")")) {
-              watashi.Add(match.Groups[1].Value + "(" + match.Groups[2].Value + ")");
+            string combined = match.Groups[1].Value + "(" + match.Groups[2].Value + ")";
+            if (!watashi.Contains(combined)) {
+              watashi.Add(combined);
             }
           }
           // Mode 5 joins groups 1 and 2 with nothing between them, so "a" and "b" give "ab".
           if (select_c == 5) {
-            if (!watashi.Contains(match.Groups[1].Value + match.Groups[2].Value)) {
-              watashi.Add(match.Groups[1].Value + match.Groups[2].Value);
+            string combined = match.Groups[1].Value + match.Groups[2].Value;
+            if (!watashi.Contains(combined)) {
+              watashi.Add(combined);
             }
           }
 
